@@ -55,6 +55,22 @@ namespace FenreNo
       /// Firmware values known at startup.
       /// </summary>
       public static readonly List<int> xbee_firmwares = new List<int> { 0x1003, 0x1004, 0x1005, 0x1006, 0x1007, 0x1008, 0x1009, 0x100A, 0x100B, 0x100D };
+
+      /// <summary>
+      /// Capability bits under the names the tabs are gated by.
+      /// </summary>
+      public static class DpmCapability
+      {
+        public const int AccumulationCounter = CapablilityContainerType.counter;
+        public const int SavingPeriod = CapablilityContainerType.time_settings;
+        public const int XbeeRemote = CapablilityContainerType.xbee;
+        public const int ModbusRemote = CapablilityContainerType.modbus;
+        public const int OldTypes = CapablilityContainerType.rgb;
+        public const int DynamicColors = CapablilityContainerType.display;
+        public const int StylesRestricted = CapablilityContainerType.multi_display;
+        public const int ExpertMode = CapablilityContainerType.extended_measurement;
+        public const int VirtualSwitches = CapablilityContainerType.initialised;
+      }
     }
 
   }

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
-using FenreNo.Help;
 using FenreNo.Resources;
 using System.Diagnostics;
 using System.Linq;
@@ -101,7 +100,7 @@ namespace FenreNo
 			this.threshold_switch_map_reverse = new byte[] { 0, 1, 0, 1, 0, 2, 0, 2 };
 			this.switch_bitmask = 0xffff;
 
-			this.serial_read_buffer = new byte[this.serial_read_buffer_size];
+			this.serial_read_buffer = new byte[serial_read_buffer_size];
 			this.command_incoming = "";
 			this.slavecom_error_texts = new String[] { "ok", "unitialized", "invalid command", "invalid status", "invalid crc", "invalid slave", "invalid interface", "communication failed", "buffer overflow",
 													"invalid address" };
@@ -348,7 +347,7 @@ namespace FenreNo
 			}
 		}
 
-		public void queue_command(Byte frame_type, UInt16 number_of_expected_results, String port, UInt64 address, String command, Char operator_ch, String value, Boolean refresh, Boolean blocking, Boolean send_to_file, Int16 checksum)
+		public void queue_command(Byte frame_type, UInt16 number_of_expected_results, String port, UInt64 address, String command, Char operator_ch, String value, Boolean refresh, Boolean blocking, Boolean send_to_file, Int16 checksum = generate_checksum)
 		{
 			// test if command is supported
 			if (!this.IsCommandSupported(command))

@@ -378,7 +378,7 @@ namespace FenreNo
         /// below the last warning or error is ignored for 3 seconds, so an info message cannot hide
         /// a warning straight away. An error also opens a message box.
         /// </summary>
-        public void set_status(string status, WarningLevel warningLevel, bool running)
+        public void set_status(string status, WarningLevel warningLevel, bool running = false)
         {
             if (warningLevel <= warningLevelOfLastDisplayedWarning)
             {

@@ -509,7 +509,7 @@ namespace FenreNo {
 		/// </summary>
 		DateTime timeOfLastDisplayedWarning = new DateTime(0L);
 		/// This object stores the warning level of the most recent warning that has been displayed.
-		WarningLevel warningLevelOfLastDisplayedWarning = WarningLevel.Minor;
+		WarningLevel warningLevelOfLastDisplayedWarning = WarningLevel.Info;
 
 		/// <summary>
 		/// size of the serial port read buffer

@@ -448,7 +448,7 @@ namespace FenreNo
             if (autorefreshScreenToolStripMenuItem.Checked || enforce)
             {
                 // If a wavetype is available that supports tracking
-                if (communication_type != 1 && capability_container.has_capability(DPM72Capabilities.WAVEFORM_MON))
+                if (communication_type != 1 && capability_container.has_capability(Constants.DpmCapability.DynamicColors))
                 {
                     queue_command((byte)0, 1, serialPort1.PortName, connected_address, "screen", '?', "", false, true, false, -1);
                     
@@ -1168,7 +1168,7 @@ namespace FenreNo
 
             // Backlight must be supported
             // or command must be forced
-            return capability_container.has_capability(DPM72Capabilities.BACKLIGHT_CONTROL) || forcebacklightcontrolToolStripMenuItem.Checked;
+            return capability_container.has_capability(Constants.DpmCapability.OldTypes) || forcebacklightcontrolToolStripMenuItem.Checked;
         }
 
         private void select_standard_color()

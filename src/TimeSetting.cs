@@ -68,4 +68,9 @@ namespace FenreNo
             }
         }
     }
+
+    public enum TimeSettingUnit
+    {
+        Days, Hours, Minutes, Seconds
+    }
 }
