@@ -119,7 +119,10 @@ namespace FenreNo
 			// filtered and rebuilt for each device.
 			foreach (ListViewItem item in this.styles_listView.Items)
 			{
-				this.saved_styles.Items.Add((ListViewItem) item.Clone());
+				// Mono's Clone drops the group, so the copy is given it again.
+				ListViewItem saved_item = (ListViewItem) item.Clone();
+				saved_item.Group = item.Group;
+				this.saved_styles.Items.Add(saved_item);
 			}
 		}
 
@@ -814,9 +817,9 @@ namespace FenreNo
 						continue;
 
 					var clonedItem = (ListViewItem)item.Clone();
-					// A cloned item still points to the saved list's group, so it is moved to the
-					// group of the same name in the visible list.
-					clonedItem.Group = this.styles_listView.Groups[clonedItem.Group.Name];
+					// The clone is put in the group of the same name in the visible list (Mono's
+					// Clone keeps no group).
+					clonedItem.Group = this.styles_listView.Groups[item.Group.Name];
 					this.styles_listView.Items.Add(clonedItem);
 				}
 			}

@@ -839,13 +839,13 @@ namespace FenreNo
                         linearization_chart1.ChartAreas[0].AxisX.Minimum = Convert.ToDouble(scale_base_numericUpDown.Value);
                         linearization_chart1.ChartAreas[0].AxisX.Maximum = Convert.ToDouble(scale_top_numericUpDown.Value);
 
-                        // 73 fields are the divider in field [0] plus 35 byte pairs. Only the low
+                        // 73 fields are the divider in field [0] plus 36 byte pairs. Only the low
                         // nibble of the divider is used.
                         if (array.Length == 73)
                         {
                             linearization_divider = Convert.ToUInt16(Convert.ToInt32(array[0]) & 0xF);
 
-                            for (int i = 0; i < 35; i++)
+                            for (int i = 0; i < DPM72_NUMBER_OF_LINEARIZATION_POINTS; i++)
                             {
                                 dpm72_linearization_array[i, 0] = Convert.ToByte(array[i * 2 + 1]);
                                 dpm72_linearization_array[i, 1] = Convert.ToByte(array[i * 2 + 2]);

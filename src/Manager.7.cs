@@ -358,13 +358,14 @@ namespace FenreNo
       prepared_config += "communication_type=" + communication_type.ToString() + ";\r\n";
       prepared_config += "xbee_pan_id=" + xbee_pan_id.ToString() + ";\r\n";
       prepared_config += "xbee_key=" + xbee_key.ToString() + ";\r\n";
-      // Each firmware value is written as two or more hex digits followed by "-", so the list ends
-      // with a trailing dash.
+      // Each firmware value is written as two or more hex digits, joined by "-" and ended by ";"
+      // as load_fenreno_settings reads them.
       prepared_config += "xbee_firmwares=";
       foreach (int xbee_firmware_value in xbee_firmwares)
       {
         prepared_config += xbee_firmware_value.ToString("X2") + "-";
       }
+      prepared_config = prepared_config.TrimEnd('-') + ";\r\n";
       try
       {
         System.IO.File.WriteAllText("FenreNo.settings", prepared_config);
