@@ -932,7 +932,7 @@ namespace FenreNo
             ((System.Windows.Forms.ListViewGroup)(resources.GetObject("styles_listView.Groups2"))),
             ((System.Windows.Forms.ListViewGroup)(resources.GetObject("styles_listView.Groups3")))});
             styles_listView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
-            styles_listView.Items.AddRange(new System.Windows.Forms.ListViewItem[] {
+            System.Windows.Forms.ListViewItem[] style_items = new System.Windows.Forms.ListViewItem[] {
             ((System.Windows.Forms.ListViewItem)(resources.GetObject("styles_listView.Items"))),
             ((System.Windows.Forms.ListViewItem)(resources.GetObject("styles_listView.Items1"))),
             ((System.Windows.Forms.ListViewItem)(resources.GetObject("styles_listView.Items2"))),
@@ -944,7 +944,12 @@ namespace FenreNo
             ((System.Windows.Forms.ListViewItem)(resources.GetObject("styles_listView.Items8"))),
             ((System.Windows.Forms.ListViewItem)(resources.GetObject("styles_listView.Items9"))),
             ((System.Windows.Forms.ListViewItem)(resources.GetObject("styles_listView.Items10"))),
-            ((System.Windows.Forms.ListViewItem)(resources.GetObject("styles_listView.Items11")))});
+            ((System.Windows.Forms.ListViewItem)(resources.GetObject("styles_listView.Items11")))};
+            // Mono deserializes each item with its own copy of its group: the items are put in the
+            // list's groups of the same names (and the groups' own copies are dropped) before they are added.
+            foreach (System.Windows.Forms.ListViewGroup group in styles_listView.Groups) group.Items.Clear();
+            foreach (System.Windows.Forms.ListViewItem item in style_items) item.Group = styles_listView.Groups[item.Group.Name];
+            styles_listView.Items.AddRange(style_items);
             resources.ApplyResources(styles_listView, "styles_listView");
             styles_listView.MultiSelect = false;
             styles_listView.Name = "styles_listView";

@@ -119,9 +119,9 @@ namespace FenreNo
 			// filtered and rebuilt for each device.
 			foreach (ListViewItem item in this.styles_listView.Items)
 			{
-				// Mono's Clone drops the group, so the copy is given it again.
+				// Mono's Clone drops the group, so the copy gets one of the same name.
 				ListViewItem saved_item = (ListViewItem) item.Clone();
-				saved_item.Group = item.Group;
+				saved_item.Group = new ListViewGroup(item.Group.Name, item.Group.Header);
 				this.saved_styles.Items.Add(saved_item);
 			}
 		}

@@ -468,6 +468,9 @@ namespace FenreNo
         /// </summary>
         private void serial_read_timer_Tick(object sender, EventArgs e)
         {
+            // Mono's SerialPort never raises DataReceived, so waiting bytes are taken in here.
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+                serialPort1_DataReceived(serialPort1, null);
             if (data_received)
             { data_received = false; }
             else
