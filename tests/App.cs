@@ -65,8 +65,44 @@ static class App
     public static FieldInfo Field(Type type, string name) => type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
     public static object Call(string method, params object[] args) => Ui(() => typeof(Manager).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Window, args));
 
-    public static void Click(string button) => Ui(() => ((Button)Field(typeof(Manager), button).GetValue(Window)).PerformClick());
+    /// <summary>Clicks a button of the main window, showing its tab first as the user would.</summary>
+    public static void Click(string button)
+    {
+        Ui(() =>
+        {
+            var control = (Button)Field(typeof(Manager), button).GetValue(Window);
+            Show(control);
+            control.PerformClick();
+        });
+    }
+
+    /// <summary>Selects the tab that holds the control.</summary>
+    public static void Show(Control control)
+    {
+        for (var parent = control.Parent; parent != null; parent = parent.Parent)
+            if (parent is TabPage page && parent.Parent is TabControl tabs && tabs.SelectedTab != page)
+                tabs.SelectedTab = page;
+    }
     public static void Menu(string item) => Ui(() => ((ToolStripMenuItem)Field(typeof(Manager), item).GetValue(Window)).PerformClick());
+
+    /// <summary>
+    /// Connects over the link (0 USB, 1 XBee, 2 RS485) as the user does on the Connect tab: the
+    /// link's radio button, Refresh, the stand-in's row (on XBee the meter's address), Connect;
+    /// then waits until every settings page has been read. Nothing is done when so connected.
+    /// </summary>
+    public static void Connect(int link = 0, string address = null)
+    {
+        Func<ListViewItem, bool> row = i => i.Text == Port && (address == null || i.SubItems[1].Text == address);
+        if (Get<byte>("communication_type") == link && Get<int>("runlevel") == 6 && Ui(() => Get<ListView>("devices_listView").SelectedItems.Cast<ListViewItem>().Any(row)))
+            return;
+        Ui(() => ((RadioButton)Field(typeof(Manager), new[] { "usb_radioButton", "xbee_radioButton", "modbus_radioButton" }[link]).GetValue(Window)).Checked = true);
+        Click("refresh_button");
+        Wait(() => Get<ListView>("devices_listView").Items.Cast<ListViewItem>().Any(i => row(i) && i.SubItems[2].Text == "OK"), "the stand-in in the device list", 90);
+        Ui(() => Get<ListView>("devices_listView").Items.Cast<ListViewItem>().First(row).Selected = true);
+        Click("connect_button");
+        Wait(() => Get<int>("runlevel") == 6, "the connection");
+        Idle();
+    }
 
     /// <summary>Polls the condition on the UI thread until it holds.</summary>
     public static void Wait(Func<bool> condition, string what, int seconds = 30, bool onUi = true)
@@ -74,7 +110,7 @@ static class App
         var until = DateTime.Now.AddSeconds(seconds);
         while (!(onUi ? Ui(condition) : condition()))
         {
-            Assert.True(DateTime.Now < until, "timed out waiting for " + what);
+            Assert.True(DateTime.Now < until, "timed out waiting for " + what + Log());
             Thread.Sleep(100);
         }
     }
@@ -84,6 +120,9 @@ static class App
     {
         Wait(() => !Get<bool>("action") && Get<int>("runlevel") != 7 && Get<int>("runlevel") != 8, "the queue to run dry", seconds);
     }
+
+    /// <summary>The end of the program's protocol log (the Debug window's console).</summary>
+    public static string Log() => window == null ? "" : "\nlog: " + Ui(() => { var b = Get<FenreNo.Debug>("backend"); var t = b.console_textBox.Text + b.inbox; return t.Substring(Math.Max(0, t.Length - 3000)); });
 
     /// <summary>Waits for a window other than the main one (a dialog or message box) and returns it.</summary>
     public static Form Dialog(Func<Form, bool> which, int seconds = 30)
