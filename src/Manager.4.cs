@@ -102,6 +102,7 @@ namespace FenreNo
             saved = true;
 
             USB_identify_timer.Enabled = false;
+            xbee_search_timer.Enabled = false;
             stop_action();
 
             runlevel = 0;

@@ -906,11 +906,16 @@ namespace FenreNo
                                 if (array.Length == 27)
                                 {
                                     // Field [0] holds the status flags tested below. Field [1] "0"
-                                    // means router; any other value means coordinator.
+                                    // means router, "2" dynamic (as written); any other value means
+                                    // coordinator.
                                     byte settings1 = Convert.ToByte(array[0]);
                                     if (array[1] == "0")
                                     {
                                         xbee_router_radioButton.Checked = true;
+                                    }
+                                    else if (array[1] == "2")
+                                    {
+                                        xbee_dynamic_radioButton.Checked = true;
                                     }
                                     else
                                     {

@@ -468,9 +468,14 @@ namespace FenreNo
         /// </summary>
         private void serial_read_timer_Tick(object sender, EventArgs e)
         {
-            // Mono's SerialPort never raises DataReceived, so waiting bytes are taken in here.
-            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
-                serialPort1_DataReceived(serialPort1, null);
+            // Mono's SerialPort never raises DataReceived, so waiting bytes are taken in here (a
+            // line that has gone away throws, where the event would just not come).
+            try
+            {
+                if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+                    serialPort1_DataReceived(serialPort1, null);
+            }
+            catch (System.IO.IOException) { }
             if (data_received)
             { data_received = false; }
             else

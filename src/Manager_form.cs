@@ -881,7 +881,8 @@ namespace FenreNo
         private void tabs_KeyDown(object sender, KeyEventArgs e)
         {
             // Enable backend
-            if (e.Alt && e.Control && e.KeyValue == 68) /* Ctrl-Alt-D */
+            // KeyCode, as Mono's KeyValue keeps the modifier bits (for Mono)
+            if (e.Alt && e.Control && (int)e.KeyCode == 68) /* Ctrl-Alt-D */
             {
                 backend.Show();
                 backend.Size = new Size(Screen.PrimaryScreen.WorkingArea.Width / 2, 

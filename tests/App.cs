@@ -31,11 +31,12 @@ static class App
                 var main = typeof(Manager).Assembly.GetType("FenreNo.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
                 var ui = new Thread(() => main.Invoke(null, null)) { IsBackground = true };
                 ui.SetApartmentState(ApartmentState.STA);
-                uiThread = ui;
                 ui.Start();
                 Wait(() => Program.Manager != null && Program.Manager.InvokeRequired && Program.Manager.Visible, "the main window", 60, false);
                 window = Program.Manager;
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (!meter.HasExited) meter.Kill(); };
+                EventHandler stop = (s, e) => { if (!meter.HasExited) meter.Kill(); };
+                AppDomain.CurrentDomain.ProcessExit += stop;
+                AppDomain.CurrentDomain.DomainUnload += stop;
             }
             return window;
         }
@@ -55,9 +56,16 @@ static class App
         return line;
     }
 
-    public static T Ui<T>(Func<T> f) => (T)Window.Invoke((Func<T>)(() => { if (Thread.CurrentThread != uiThread) throw new Exception("not on UI thread"); return f(); }));
-    static Thread uiThread;
-    public static void Ui(Action a) => Window.Invoke(a);
+    /// <summary>Runs the code on the UI thread; fails when that thread is held for two minutes.</summary>
+    public static T Ui<T>(Func<T> f)
+    {
+        if (!Window.InvokeRequired)
+            return f();
+        var call = Window.BeginInvoke(f);
+        Assert.True(call.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "the window's thread is held (a loop or an unanswered dialog)");
+        return (T)Window.EndInvoke(call);
+    }
+    public static void Ui(Action a) => Ui(() => { a(); return 0; });
 
     /// <summary>A private field of the main window (its controls among them), read on the UI thread.</summary>
     public static T Get<T>(string name) => Ui(() => (T)Field(typeof(Manager), name).GetValue(Window));
@@ -87,12 +95,15 @@ static class App
 
     /// <summary>
     /// Connects over the link (0 USB, 1 XBee, 2 RS485) as the user does on the Connect tab: the
-    /// link's radio button, Refresh, the stand-in's row (on XBee the meter's address), Connect;
-    /// then waits until every settings page has been read. Nothing is done when so connected.
+    /// link's radio button, Refresh, the stand-in's row (on XBee the meter's address; another
+    /// line's port), Connect; then waits until every settings page has been read. Nothing is done
+    /// when so connected.
     /// </summary>
-    public static void Connect(int link = 0, string address = null)
+    public static void Connect(int link = 0, string address = null, string port = Port)
     {
-        Func<ListViewItem, bool> row = i => i.Text == Port && (address == null || i.SubItems[1].Text == address);
+        Func<ListViewItem, bool> row = i => i.Text == port && (address == null || i.SubItems[1].Text == address);
+        // Edits a failed test left unsaved would make the next tab change ask whether to save them.
+        Set("saved", true);
         if (Get<byte>("communication_type") == link && Get<int>("runlevel") == 6 && Ui(() => Get<ListView>("devices_listView").SelectedItems.Cast<ListViewItem>().Any(row)))
             return;
         Ui(() => ((RadioButton)Field(typeof(Manager), new[] { "usb_radioButton", "xbee_radioButton", "modbus_radioButton" }[link]).GetValue(Window)).Checked = true);
@@ -123,6 +134,22 @@ static class App
 
     /// <summary>The end of the program's protocol log (the Debug window's console).</summary>
     public static string Log() => window == null ? "" : "\nlog: " + Ui(() => { var b = Get<FenreNo.Debug>("backend"); var t = b.console_textBox.Text + b.inbox; return t.Substring(Math.Max(0, t.Length - 3000)); });
+
+    /// <summary>
+    /// Waits for a dialog (or message box) with the button, lets fill edit its controls, clicks the
+    /// button and waits until the dialog has gone; returns the dialog.
+    /// </summary>
+    public static Form Answer(string button, Action<Form> fill = null)
+    {
+        Func<Form, Button> find = f => Controls(f).OfType<Button>().FirstOrDefault(b => b.Text == button);
+        var dialog = Dialog(f => f != window && find(f) != null);
+        Ui(() => { fill?.Invoke(dialog); find(dialog).PerformClick(); });
+        Wait(() => !dialog.Visible, "the dialog to close");
+        return dialog;
+    }
+
+    /// <summary>The control's controls, theirs and so on.</summary>
+    public static System.Collections.Generic.IEnumerable<Control> Controls(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Controls(k)));
 
     /// <summary>Waits for a window other than the main one (a dialog or message box) and returns it.</summary>
     public static Form Dialog(Func<Form, bool> which, int seconds = 30)

@@ -233,19 +233,23 @@ namespace FenreNo.Stubs
         }
 
         /// <summary>
-        /// The 192x160 display: a bar as wide as the input and a base line, run-length coded in
-        /// lower-case hex groups "count, grey of the left pixel, grey of the right pixel".
+        /// The 192x160 display: a bar as wide as the input and a base line, or while show_splash is
+        /// on the splash, run-length coded in lower-case hex groups "count, grey of the left pixel,
+        /// grey of the right pixel".
         /// </summary>
         string screen(double now)
         {
             int bar = (int)Math.Round(input(now) * 96);
+            string shown;
+            byte[] image = settings.TryGetValue("show_splash", out shown) && shown == "1" ? splash() : null;
             var s = new StringBuilder();
             int run = 0, last = 0;
             for (int y = 0; y < 160; y++)
             {
                 for (int x = 0; x < 96; x++)
                 {
-                    int pair = (y >= 60 && y < 100 && x < bar) ? 0xff : (y == 104 ? 0x88 : 0x00);
+                    int pair = image != null ? level(image, 2 * x, y) << 4 | level(image, 2 * x + 1, y)
+                        : (y >= 60 && y < 100 && x < bar) ? 0xff : (y == 104 ? 0x88 : 0x00);
                     if (run > 0 && (pair != last || run == 255))
                     {
                         s.Append(run.ToString("x2") + last.ToString("x2"));
@@ -256,6 +260,37 @@ namespace FenreNo.Stubs
                 }
             }
             return s.Append(run.ToString("x2") + last.ToString("x2")).ToString();
+        }
+
+        /// <summary>
+        /// The splash as the load_buffer_splash pages hold it, decoded: a header 1..127 repeats the
+        /// next byte that often, a header 128..255 is followed by 256 - header bytes as they are, 0
+        /// ends the data. It gives 192 columns of 80 bytes, each byte two pixels one above the other.
+        /// </summary>
+        byte[] splash()
+        {
+            var coded = new List<byte>();
+            for (int p = 0; p < 16; p++)
+            {
+                string page;
+                settings.TryGetValue("load_buffer_splash " + p, out page);
+                string hex = (page ?? "").Split(';').Skip(1).FirstOrDefault() ?? "";
+                for (int i = 0; i < 512; i += 2) coded.Add(i < hex.Length ? Convert.ToByte(hex.Substring(i, 2), 16) : (byte)0);
+            }
+            var raw = new byte[192 * 80];
+            for (int i = 0, n = 0; i + 1 < coded.Count && coded[i] != 0 && n < raw.Length;)
+            {
+                int header = coded[i++];
+                for (int k = header < 128 ? header : 256 - header; k > 0 && n < raw.Length && i < coded.Count; k--)
+                    raw[n++] = coded[header < 128 ? i : i++];
+                if (header < 128) i++;
+            }
+            return raw;
+        }
+
+        static int level(byte[] splash, int x, int y)
+        {
+            return splash[x * 80 + y / 2] >> (y % 2 == 0 ? 4 : 0) & 15;
         }
 
         /// <summary>
