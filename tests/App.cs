@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -134,6 +135,12 @@ static class App
 
     /// <summary>The end of the program's protocol log (the Debug window's console).</summary>
     public static string Log() => window == null ? "" : "\nlog: " + Ui(() => { var b = Get<FenreNo.Debug>("backend"); var t = b.console_textBox.Text + b.inbox; return t.Substring(Math.Max(0, t.Length - 3000)); });
+
+    /// <summary>Starts the code on the UI thread without waiting for it, for a handler that shows a modal dialog.</summary>
+    public static void Open(Action a) => Window.BeginInvoke(a);
+
+    /// <summary>The send queue's rows (of the command), oldest first, as the Debug window holds them.</summary>
+    public static DataRow[] Queue(string command = null) => Ui(() => Get<FenreNo.Debug>("backend").vallavia_dataset.Tables["queue"].Rows.Cast<DataRow>().Where(r => command == null || (string)r["command"] == command).ToArray());
 
     /// <summary>
     /// Waits for a dialog (or message box) with the button, lets fill edit its controls, clicks the

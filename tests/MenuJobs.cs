@@ -15,9 +15,6 @@ public class MenuJobs
 {
     static FenreNo.Debug Backend => App.Get<FenreNo.Debug>("backend");
 
-    /// <summary>Starts a click whose handler shows a modal dialog, without waiting for it.</summary>
-    static void Open(Action click) => App.Window.BeginInvoke(click);
-
     /// <summary>Presses the button with this text on a dialog.</summary>
     static void Press(Form dialog, string button) => App.Ui(() => dialog.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
 
@@ -25,7 +22,7 @@ public class MenuJobs
     static void Pick(FileDialog dialog, string file, Action click, string button)
     {
         App.Ui(() => dialog.FileName = file);
-        Open(click);
+        App.Open(click);
         Press(App.Dialog(f => f.GetType().Name == "DialogForm"), button);
     }
 
@@ -38,13 +35,10 @@ public class MenuJobs
     /// <summary>A private field of another window.</summary>
     static T Field<T>(object window, string name) => (T)App.Field(window.GetType(), name).GetValue(window);
 
-    /// <summary>The send queue's rows (of the command), oldest first.</summary>
-    static DataRow[] Sent(string command = null) => App.Ui(() => Backend.vallavia_dataset.Tables["queue"].Rows.Cast<DataRow>().Where(r => command == null || (string)r["command"] == command).ToArray());
-
     /// <summary>File -> Save through the Save dialog and its Browse file dialog; returns the dialog's file name.</summary>
     internal static string SaveFile(string file, bool splash = false, bool style = false)
     {
-        Open(() => App.Menu("saveToolStripMenuItem"));
+        App.Open(() => App.Menu("saveToolStripMenuItem"));
         var save = (Save)App.Dialog(f => f is Save);
         // The options are offered once a splash has been uploaded or a style chosen.
         Assert.True(App.Ui(() => (!splash || save.save_splash_checkBox.Enabled) && (!style || save.save_style_checkBox.Enabled)));
@@ -60,9 +54,9 @@ public class MenuJobs
 
     internal static void LoadFile(string file)
     {
-        int rows = Sent().Length;
+        int rows = App.Queue().Length;
         Pick(App.Get<OpenFileDialog>("setting_openFileDialog"), file, () => App.Menu("loadToolStripMenuItem"), "Open");
-        App.Wait(() => Sent().Length > rows, "the file's lines in the queue");
+        App.Wait(() => App.Queue().Length > rows, "the file's lines in the queue");
         App.Idle();
     }
 
@@ -118,9 +112,9 @@ public class MenuJobs
         Assert.Equal(16, lines.Count(l => l.StartsWith("load_buffer_splash:")));
         Assert.Equal(2, lines.Count(l => l.StartsWith("general_configuration:")));
 
-        int before = Sent().Length;
+        int before = App.Queue().Length;
         LoadFile(Path.GetFullPath("job7-full.dpm72.dat"));
-        var rows = Sent().Skip(before).Take(lines.Length).ToArray();
+        var rows = App.Queue().Skip(before).Take(lines.Length).ToArray();
         Assert.Equal(lines.Select(l => l + "\r"), rows.Select(r => Regex.Replace((string)r["command_string"], @"^(\w+):\d+;", "$1:")));
         Assert.All(rows, r => Assert.Equal("0", r["result"]));
     }
@@ -136,14 +130,14 @@ public class MenuJobs
 
         App.Menu(items[1]);
         Assert.True(App.Ui(() => { var box = App.Get<GroupBox>("expert_settings_groupBox"); App.Show(box); return box.Visible; }));
-        int screens = Sent("screen").Length;
+        int screens = App.Queue("screen").Length;
         App.Click("save_button1");
         App.Idle();
-        Assert.Equal(screens + 1, Sent("screen").Length);
+        Assert.Equal(screens + 1, App.Queue("screen").Length);
         App.Menu(items[0]);
         App.Click("save_button1");
         App.Idle();
-        Assert.Equal(screens + 1, Sent("screen").Length);
+        Assert.Equal(screens + 1, App.Queue("screen").Length);
 
         App.Menu(items[2]);
         App.Menu("save_settings_ToolStripMenuItem");
@@ -181,12 +175,12 @@ public class MenuJobs
     {
         App.Connect();
         SaveGeneral(() => { App.Get<CheckBox>("measure_stream_checkBox1").Checked = true; App.Get<ComboBox>("measure_stream_time_setting_comboBox").SelectedIndex = 0; });
-        Open(() => App.Click("listener_button"));
+        App.Open(() => App.Click("listener_button"));
         var listener = (Listener)App.Dialog(f => f is Listener);
         try { use(listener); }
         finally
         {
-            Open(() => listener.Close());
+            App.Open(() => listener.Close());
             App.Answer("Yes");
             App.Wait(() => !listener.Visible, "the Listener to close");
         }
@@ -258,7 +252,7 @@ public class MenuJobs
             type("actual_mode:" + (mode + 1) % 8);
             type("actual_mode?");
             Assert.Equal((mode + 1) % 8, App.Ui(() => App.Get<ComboBox>("mode_comboBox").SelectedIndex));
-            var rows = Sent("actual_mode").Reverse().Take(2).Reverse().ToArray();
+            var rows = App.Queue("actual_mode").Reverse().Take(2).Reverse().ToArray();
             Assert.Matches(@"^actual_mode:\d+;\d+;" + (mode + 1) % 8 + "\r$", (string)rows[0]["command_string"]);
             Assert.Matches(@"^actual_mode\?\d+;0\r$", (string)rows[1]["command_string"]);
             Assert.All(rows, r => Assert.Equal(((mode + 1) % 8).ToString(), r["result"]));
@@ -293,7 +287,7 @@ public class MenuJobs
             App.Idle();
             Assert.Equal(backup, zero());
 
-            Open(() => Click(debug.backup_button));
+            App.Open(() => Click(debug.backup_button));
             App.Answer("OK");
             Assert.Equal(backup + ";", File.ReadAllText("calibration.dat").Split(new[] { ';' }, 5)[3] + ";");
             save(backup + 1);
@@ -314,7 +308,7 @@ public class MenuJobs
     public void AboutShowsTheVersion()
     {
         App.Connect();
-        Open(() => App.Menu("aboutToolStripMenuItem"));
+        App.Open(() => App.Menu("aboutToolStripMenuItem"));
         var about = App.Answer("OK");
         var text = App.Ui(() => string.Concat(about.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(about))));
         Assert.Contains("Version " + App.Ui(() => Application.ProductVersion), text);
@@ -327,7 +321,7 @@ public class MenuJobs
         var name = Name();
         App.Ui(() => { App.Get<MaskedTextBox>("pin_maskedTextBox").Text = "0000"; App.Get<TextBox>("name_textBox").Text = "Unsaved"; });
         Assert.False(App.Get<bool>("saved"));
-        Open(() => App.Menu("exitToolStripMenuItem"));
+        App.Open(() => App.Menu("exitToolStripMenuItem"));
         var question = App.Answer("No");
         Assert.Equal("Unsaved changes will be lost. Close anyway?", App.Ui(() => question.Text));
         App.Idle();

@@ -55,7 +55,7 @@ public class Rs485Jobs
     }
 
     /// <summary>The payloads of the commands sent under the name, oldest first.</summary>
-    static string[] Sent(string command) => App.Ui(() => App.Get<FenreNo.Debug>("backend").vallavia_dataset.Tables["queue"].Select("command = '" + command + "'").Select(r => (string)r["command_string"]).Where(c => c.StartsWith(command + ":")).Select(c => c.Split(new[] { ';' }, 3)[2]).ToArray());
+    static string[] Sent(string command) => App.Ui(() => App.Queue(command).Select(r => (string)r["command_string"]).Where(c => c.StartsWith(command + ":")).Select(c => c.Split(new[] { ';' }, 3)[2]).ToArray());
 
     [Fact]
     public void RefreshFindsTheMeterAndConnectFillsThePages()

@@ -10,12 +10,9 @@ using Xunit;
 
 public class TabJobs
 {
-    /// <summary>Clicks a button whose handler opens a modal dialog, without waiting for it.</summary>
-    static void Open(string button) => App.Window.BeginInvoke((Action)(() => App.Click(button)));
 
     /// <summary>The payloads of the queued commands of that name, oldest first.</summary>
-    static string[] Sent(string command) => App.Ui(() => App.Get<FenreNo.Debug>("backend").vallavia_dataset.Tables["queue"].Rows.Cast<DataRow>()
-        .Where(r => (string)r["command"] == command).Select(r => Encoding.ASCII.GetString((byte[])r["command_bytes"]).TrimEnd('\r').Split(new[] { ';' }, 3).Last()).ToArray());
+    static string[] Sent(string command) => App.Ui(() => App.Queue(command).Select(r => Encoding.ASCII.GetString((byte[])r["command_bytes"]).TrimEnd('\r').Split(new[] { ';' }, 3).Last()).ToArray());
 
     static int[] Pixels(string pictureBox) => App.Ui(() =>
     {
@@ -55,7 +52,7 @@ public class TabJobs
             preview.Image = Image.FromFile(file);
         });
         // An image too large for the meter's 16 pages is refused with a message box.
-        App.Window.BeginInvoke((Action)(() => App.Call("compress_splash")));
+        App.Open(() => App.Call("compress_splash"));
         if (kind == "noise")
             App.Answer("OK");
         App.Idle();
@@ -206,7 +203,7 @@ public class TabJobs
     static int[] ThresholdMap(int[] ticks = null)
     {
         int[] ticked = null;
-        Open("counter_cfg_button1");
+        App.Open(() => App.Click("counter_cfg_button1"));
         App.Answer("OK", f =>
         {
             var boxes = App.Controls(f).OfType<CheckBox>().ToArray();

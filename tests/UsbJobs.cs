@@ -109,7 +109,7 @@ public class UsbJobs
         App.Idle();
         Assert.Equal(edits.Take(7), Read(names).Take(7));
         // The window does not show the PIN it reads; the meter's reply holds it.
-        Assert.Equal("42", App.Ui(() => Queue().Rows.Cast<DataRow>().Last(r => (string)r["command"] == "general_configuration")["result"].ToString().Split(';')[12]));
+        Assert.Equal("42", App.Ui(() => App.Queue("general_configuration").Last()["result"].ToString().Split(';')[12]));
         Assert.Equal(intervals.Select(t => t.Item1 + " " + (t.Item2 * 100)), App.Ui(() => F<List<TimeSetting>>("time_settings").Select(s => s.Name + " " + s.SavePeriod).ToArray()));
         Assert.Equal(intervals.Select(t => t.Item1), App.Ui(() => F<ComboBox>("time_comboBox1").Items.Cast<string>().ToArray()));
         // The PIN field starts empty; the stand-in's PIN is 0.
@@ -127,11 +127,11 @@ public class UsbJobs
         {
             Edit(new[] { "name_textBox" }, new object[] { "Locked-1" });
             // Leaving the tab offers to save the change.
-            App.Window.BeginInvoke((Action)(() => F<TabControl>("tabs").SelectedIndex = 3));
+            App.Open(() => F<TabControl>("tabs").SelectedIndex = 3);
             App.Answer("Yes");
             App.Answer("OK", d => ((Pin)d).pin_maskedTextBox.Text = "9999");
             App.Answer("OK", d => ((Pin)d).pin_maskedTextBox.Text = "1234");
-            App.Wait(() => Queue().Select("command = 'general_configuration' AND result = '0'").Length > 0, "the saved name");
+            App.Wait(() => App.Queue("general_configuration").Any(r => r["result"].ToString() == "0"), "the saved name");
             App.Click("refresh_settings_button1");
             App.Idle();
             Assert.Equal("Locked-1", App.Ui(() => F<TextBox>("name_textBox").Text));
@@ -165,7 +165,7 @@ public class UsbJobs
         var row = App.Ui(() =>
         {
             M("queue_command", (byte)0, (ushort)1, App.Port, 0UL, "block_display", ':', "0;1", false, true, false, (short)-1);
-            var queued = Queue().Rows.Cast<DataRow>().Last();
+            var queued = App.Queue().Last();
             int id = Convert.ToInt32(queued["id"]);
             M("receive_command", string.Format(reply, id, id % 255 + 1), 0UL);
             return queued["result"] + " " + queued["awaited_results"];
@@ -246,7 +246,7 @@ public class UsbJobs
     /// <summary>Chooses the backlight option, which opens the colour dialog, and picks the colour there.</summary>
     static void Colour(string combo, int option, Color colour)
     {
-        App.Window.BeginInvoke((Action)(() => F<ComboBox>(combo).SelectedIndex = option));
+        App.Open(() => F<ComboBox>(combo).SelectedIndex = option);
         var swatch = typeof(Form).Assembly.GetType("System.Windows.Forms.ColorDialog+BaseColorControl+SmallColorControl");
         App.Answer("OK", d => swatch.GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(
             App.Controls(d).First(c => c.GetType() == swatch && ((Color)swatch.GetProperty("InternalColor", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(c)).ToArgb() == colour.ToArgb()), new object[] { EventArgs.Empty }));
@@ -259,7 +259,7 @@ public class UsbJobs
     static (string, decimal, int)[] LogIntervals((string, decimal, int)[] rows)
     {
         var gear = App.Get<Button>("time_settings_button");
-        App.Window.BeginInvoke((Action)(() => { App.Show(gear); gear.PerformClick(); }));
+        App.Open(() => { App.Show(gear); gear.PerformClick(); });
         var dialog = App.Dialog(f => f is FenreNo_TimeSettingsWindow);
         var shown = App.Ui(() =>
         {
@@ -283,13 +283,11 @@ public class UsbJobs
         return shown;
     }
 
-    static DataTable Queue() => F<FenreNo.Debug>("backend").vallavia_dataset.Tables["queue"];
-
     /// <summary>Queues the command for a port that is not open and returns the bytes its queue row holds.</summary>
     static string Send(string command, char op, string value) => App.Ui(() =>
     {
         M("queue_command", (byte)0, (ushort)1, "unsent", 0UL, command, op, value, false, true, false, (short)-1);
-        return Encoding.Default.GetString((byte[])Queue().Rows.Cast<DataRow>().Last()["command_bytes"]);
+        return Encoding.Default.GetString((byte[])App.Queue().Last()["command_bytes"]);
     });
 
     /// <summary>The reply without its last field leaves what the page shows; with it, the page shows "Short".</summary>

@@ -31,19 +31,17 @@ public class XBeeJobs
 
     static string[][] Rows() => App.Ui(() => App.Get<ListView>("devices_listView").Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray());
 
-    static DataRow[] Queue(string command) => App.Ui(() => Backend.vallavia_dataset.Tables["queue"].Select("command = '" + command + "'"));
-
     /// <summary>The parameter bytes of the last AT frame the program queued for the command.</summary>
     static byte[] Sent(string at)
     {
-        var frame = (byte[])Queue(at).Last()["command_bytes"];
+        var frame = (byte[])App.Queue(at).Last()["command_bytes"];
         return frame.Skip(7).Take(frame.Length - 8).ToArray();
     }
 
     /// <summary>Enters a value in the hex dialog the Extras -> Connection item opens.</summary>
     static void Hex(string item, string text)
     {
-        App.Window.BeginInvoke((Action)(() => App.Menu(item)));
+        App.Open(() => App.Menu(item));
         var dialog = App.Answer("OK", f => ((HexValue)f).textBox.Text = text);
         // The handler takes the value and then disposes of the dialog.
         App.Wait(() => dialog.IsDisposed, "the value to be taken");
@@ -179,8 +177,8 @@ public class XBeeJobs
             App.Call("stop_action");
         });
         Receive(Frame(0x88, 1, (byte)'S', (byte)'H', 0, 0, 0x13, 0xA2, 0));
-        Assert.Equal(new[] { "OK", "" }, new[] { "SH", "SL" }.Select(c => Queue(c).Last()["result"].ToString()));
-        var sl = Queue("SL").Last();
+        Assert.Equal(new[] { "OK", "" }, new[] { "SH", "SL" }.Select(c => App.Queue(c).Last()["result"].ToString()));
+        var sl = App.Queue("SL").Last();
         byte id = App.Ui(() => { sl["sent"] = true; return Convert.ToByte(sl["frame_nr"]); });
         Receive(Frame(0x8B, (byte)(id + 1), 0xFF, 0xFE, 0, 0, 0));
         Assert.False(App.Ui(() => (bool)sl["transmitted"]));
