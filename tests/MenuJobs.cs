@@ -317,6 +317,9 @@ public class MenuJobs
     [Fact]
     public void ExitWithUnsavedChangesAsksAndNoUploadsThemAndKeepsTheProgramOpen()
     {
+        // A fresh connection, whose queue holds no rows an earlier job left untransmitted (Exit
+        // would ask about those first).
+        App.Click("disconnect_button");
         App.Connect();
         var name = Name();
         App.Ui(() => { App.Get<MaskedTextBox>("pin_maskedTextBox").Text = "0000"; App.Get<TextBox>("name_textBox").Text = "Unsaved"; });
