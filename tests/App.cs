@@ -57,15 +57,21 @@ static class App
         return line;
     }
 
-    /// <summary>Runs the code on the UI thread; fails when that thread is held for two minutes.</summary>
+    /// <summary>
+    /// Runs the code on the UI thread; fails when that thread is held for two minutes, and at once
+    /// from then on (the later tests can't use the window).
+    /// </summary>
     public static T Ui<T>(Func<T> f)
     {
         if (!Window.InvokeRequired)
             return f();
+        Assert.False(held, "the window's thread was held by an earlier test");
         var call = Window.BeginInvoke(f);
-        Assert.True(call.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "the window's thread is held (a loop or an unanswered dialog)");
+        held = !call.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2));
+        Assert.False(held, "the window's thread is held (a loop or an unanswered dialog)");
         return (T)Window.EndInvoke(call);
     }
+    static bool held;
     public static void Ui(Action a) => Ui(() => { a(); return 0; });
 
     /// <summary>A private field of the main window (its controls among them), read on the UI thread.</summary>

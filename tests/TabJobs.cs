@@ -22,12 +22,13 @@ public class TabJobs
 
     /// <summary>
     /// Makes an image of the kind and loads it as the splash open-file dialog's handler does (Mono's
-    /// file dialog deadlocks on closing while it makes thumbnails of the images in the folder).
+    /// file dialog deadlocks on closing while it makes thumbnails of the images in the folder, so the
+    /// file is not named as an image either: the other tests' file dialogs list this folder).
     /// </summary>
     static void SelectSplash(string kind)
     {
         App.Connect();
-        var file = Path.GetFullPath(kind + Guid.NewGuid().ToString("N") + ".png");
+        var file = Path.GetFullPath(kind + Guid.NewGuid().ToString("N") + ".picture");
         var random = new Random(1);
         using (var image = new Bitmap(192, 160))
         {
