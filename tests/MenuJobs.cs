@@ -256,7 +256,8 @@ public class MenuJobs
             Assert.Matches(@"^actual_mode:\d+;\d+;" + (mode + 1) % 8 + "\r$", (string)rows[0]["command_string"]);
             Assert.Matches(@"^actual_mode\?\d+;0\r$", (string)rows[1]["command_string"]);
             Assert.All(rows, r => Assert.Equal(((mode + 1) % 8).ToString(), r["result"]));
-            Assert.Contains("actual_mode", App.Ui(() => { var grid = Field<DataGridView>(debug, "log_dataGridView"); App.Show(grid); return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((DataRowView)r.DataBoundItem)["command"].ToString()).ToArray(); }));
+            // The new row, and under Mono at times a row not yet bound while the queue grows, have no DataRowView.
+            Assert.Contains("actual_mode", App.Ui(() => { var grid = Field<DataGridView>(debug, "log_dataGridView"); App.Show(grid); return grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<DataRowView>().Select(v => v["command"].ToString()).ToArray(); }));
             type("actual_mode:" + mode);
 
             Click(debug.export_log_button);
