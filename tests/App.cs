@@ -143,7 +143,8 @@ static class App
     public static string Log() => window == null ? "" : "\nlog: " + Ui(() => { var b = Get<FenreNo.Debug>("backend"); var t = b.console_textBox.Text + b.inbox; return t.Substring(Math.Max(0, t.Length - 3000)); });
 
     /// <summary>Starts the code on the UI thread without waiting for it, for a handler that shows a modal dialog.</summary>
-    public static void Open(Action a) => Window.BeginInvoke(a);
+    public static void Open(Action a) => opened = Window.BeginInvoke(a);
+    static IAsyncResult opened;
 
     /// <summary>The send queue's rows (of the command), oldest first, as the Debug window holds them.</summary>
     public static DataRow[] Queue(string command = null) => Ui(() => Get<FenreNo.Debug>("backend").vallavia_dataset.Tables["queue"].Rows.Cast<DataRow>().Where(r => command == null || (string)r["command"] == command).ToArray());
@@ -158,6 +159,9 @@ static class App
         var dialog = Dialog(f => f != window && find(f) != null);
         Ui(() => { fill?.Invoke(dialog); find(dialog).PerformClick(); });
         Wait(() => !dialog.Visible, "the dialog to close");
+        // Mono's modal loop may still run calls before it ends and the handler that showed the
+        // dialog goes on: wait until that handler has returned or shown another dialog.
+        Wait(() => opened == null || opened.IsCompleted || Application.OpenForms.Cast<Form>().Any(f => f != dialog && f.Modal && f.Visible), "the handler to go on");
         return dialog;
     }
 
