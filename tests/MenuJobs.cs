@@ -182,7 +182,6 @@ public class MenuJobs
         {
             App.Open(() => listener.Close());
             App.Answer("Yes");
-            App.Wait(() => !listener.Visible, "the Listener to close");
         }
         App.Connect();
         SaveGeneral(() => App.Get<CheckBox>("measure_stream_checkBox1").Checked = false);

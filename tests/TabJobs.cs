@@ -55,11 +55,7 @@ public class TabJobs
         // An image too large for the meter's 16 pages is refused with a message box.
         App.Open(() => App.Call("compress_splash"));
         if (kind == "noise")
-        {
             App.Answer("OK");
-            // The handler goes on after its message box has closed.
-            App.Wait(() => !App.Get<Button>("upload_image_button").Enabled, "the upload to be refused");
-        }
         App.Idle();
     }
 

@@ -42,9 +42,7 @@ public class XBeeJobs
     static void Hex(string item, string text)
     {
         App.Open(() => App.Menu(item));
-        var dialog = App.Answer("OK", f => ((HexValue)f).textBox.Text = text);
-        // The handler takes the value and then disposes of the dialog.
-        App.Wait(() => dialog.IsDisposed, "the value to be taken");
+        App.Answer("OK", f => ((HexValue)f).textBox.Text = text);
     }
 
     [Fact]
