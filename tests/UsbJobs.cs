@@ -19,15 +19,15 @@ public class UsbJobs
     {
         Assert.Same(Program.Manager, App.Window);
         Assert.Equal(new[] { "connect_tabpage", "style_tabpage", "splash_tabpage", "settings_tabpage", "thresholds_tabPage", "linearization_tabpage", "data_tabpage", "counter_tabPage", "switches_tabPage", "modbus_remote_values_tabPage", "xbee_remote_values_tabPage", "advanced_tabpage" },
-            App.Ui(() => F<TabControl>("tabs").TabPages.Cast<TabPage>().Where(p => p.Text != "").Select(p => p.Name).ToArray()));
+            App.Ui(() => App.Get<TabControl>("tabs").TabPages.Cast<TabPage>().Where(p => p.Text != "").Select(p => p.Name).ToArray()));
         Assert.Equal(new[] { "&File 3", "&Extras 7", "&Info 1" },
-            App.Ui(() => F<MenuStrip>("main_menu").Items.Cast<ToolStripMenuItem>().Select(m => m.Text + " " + m.DropDownItems.Cast<ToolStripItem>().Count(i => i.Text != "")).ToArray()));
+            App.Ui(() => App.Get<MenuStrip>("main_menu").Items.Cast<ToolStripMenuItem>().Select(m => m.Text + " " + m.DropDownItems.Cast<ToolStripItem>().Count(i => i.Text != "")).ToArray()));
     }
 
     [Fact]
     public void ScanListsTheStandIn()
     {
-        App.Ui(() => F<RadioButton>("usb_radioButton").Checked = true);
+        App.Ui(() => App.Get<RadioButton>("usb_radioButton").Checked = true);
         App.Click("refresh_button");
         App.Wait(() => Row(App.Port).ElementAtOrDefault(2) == "OK", "the stand-in in the device list", 60);
         Assert.Equal(new[] { "DPM72-MP", "DPM72-1", "000001", "4", "2047", "1.0" }, App.Ui(() => Row(App.Port)).Skip(3));
@@ -41,12 +41,12 @@ public class UsbJobs
         {
             Assert.Equal(new[] { true, true, true, true, true, true, false, false, true }, TabsEnabled());
             Assert.Equal(new object[] { "Bench-1", 16m, "M1", 100m, 50m, 0 }, Read("name_textBox", "contrast_numericUpDown", "caption1_textBox", "scale_top_numericUpDown", "threshold1_numericUpDown", "mode_comboBox"));
-            Assert.Equal("14 d", App.Ui(() => F<ComboBox>("time_comboBox1").Items[0]));
-            Assert.All(App.Ui(() => F<ComboBox>("mode_comboBox").Items.Cast<string>().ToArray()), (m, i) => Assert.StartsWith(i + 1 + ". ", m));
+            Assert.Equal("14 d", App.Ui(() => App.Get<ComboBox>("time_comboBox1").Items[0]));
+            Assert.All(App.Ui(() => App.Get<ComboBox>("mode_comboBox").Items.Cast<string>().ToArray()), (m, i) => Assert.StartsWith(i + 1 + ". ", m));
             // The stand-in's screen: black, a white bar from the left edge in rows 60-99, a grey line in row 104.
-            Assert.Equal(new[] { 0, 255, 136 }, App.Ui(() => new[] { 10, 80, 104 }.Select(y => (int)((Bitmap)F<PictureBox>("screen_pictureBox1").Image).GetPixel(0, y).R).ToArray()));
+            Assert.Equal(new[] { 0, 255, 136 }, App.Ui(() => new[] { 10, 80, 104 }.Select(y => (int)((Bitmap)App.Get<PictureBox>("screen_pictureBox1").Image).GetPixel(0, y).R).ToArray()));
             App.Click("disconnect_button");
-            Assert.Equal(new object[] { 5, false, "OK" }, App.Ui(() => new object[] { F<int>("runlevel"), F<System.IO.Ports.SerialPort>("serialPort1").IsOpen, Row(Line)[2] }));
+            Assert.Equal(new object[] { 5, false, "OK" }, App.Ui(() => new object[] { App.Get<int>("runlevel"), App.Get<System.IO.Ports.SerialPort>("serialPort1").IsOpen, Row(Line)[2] }));
         });
     }
 
@@ -63,7 +63,7 @@ public class UsbJobs
         App.Click("refresh_settings_button1");
         App.Idle();
         Assert.Equal(edits, Read(names));
-        Assert.Equal(new object[] { to, to + 1 + ". " + Measure_types.ResourceManager.GetString("id13") }, App.Ui(() => new object[] { F<ComboBox>("mode_comboBox").SelectedIndex, F<ComboBox>("mode_comboBox").Items[to] }));
+        Assert.Equal(new object[] { to, to + 1 + ". " + Measure_types.ResourceManager.GetString("id13") }, App.Ui(() => new object[] { App.Get<ComboBox>("mode_comboBox").SelectedIndex, App.Get<ComboBox>("mode_comboBox").Items[to] }));
         Edit(names, old);
         App.Click("save_button1");
         Mode(from);
@@ -75,7 +75,7 @@ public class UsbJobs
         // A meter without rgb shows its colours only when backlight control is forced.
         OnLine("--cap 1883", () =>
         {
-            Func<bool> shown = () => App.Ui(() => { var p = F<Panel>("threshold1_color_panel"); App.Show(p); return p.Visible; });
+            Func<bool> shown = () => App.Ui(() => { var p = App.Get<Panel>("threshold1_color_panel"); App.Show(p); return p.Visible; });
             if (App.Get<ToolStripMenuItem>("forcebacklightcontrolToolStripMenuItem").Checked) App.Menu("forcebacklightcontrolToolStripMenuItem");
             Assert.False(shown());
             App.Menu("forcebacklightcontrolToolStripMenuItem");
@@ -90,7 +90,7 @@ public class UsbJobs
             App.Idle();
             Assert.Equal(edits.Concat(new object[] { 1, 2 }), Read(names.Concat(new[] { "thresh_backlight_1_comboBox", "thresh_backlight_2_comboBox" }).ToArray()));
             // The meter keeps the top four bits of each colour channel.
-            Assert.Equal(new[] { Color.FromArgb(255, 15, 15).ToArgb(), Color.FromArgb(15, 15, 255).ToArgb() }, App.Ui(() => new[] { F<Panel>("threshold1_color_panel").BackColor.ToArgb(), F<Panel>("threshold2_color_panel").BackColor.ToArgb() }));
+            Assert.Equal(new[] { Color.FromArgb(255, 15, 15).ToArgb(), Color.FromArgb(15, 15, 255).ToArgb() }, App.Ui(() => new[] { App.Get<Panel>("threshold1_color_panel").BackColor.ToArgb(), App.Get<Panel>("threshold2_color_panel").BackColor.ToArgb() }));
             App.Menu("forcebacklightcontrolToolStripMenuItem");
         });
     }
@@ -110,8 +110,8 @@ public class UsbJobs
         Assert.Equal(edits.Take(7), Read(names).Take(7));
         // The window does not show the PIN it reads; the meter's reply holds it.
         Assert.Equal("42", App.Ui(() => App.Queue("general_configuration").Last()["result"].ToString().Split(';')[12]));
-        Assert.Equal(intervals.Select(t => t.Item1 + " " + (t.Item2 * 100)), App.Ui(() => F<List<TimeSetting>>("time_settings").Select(s => s.Name + " " + s.SavePeriod).ToArray()));
-        Assert.Equal(intervals.Select(t => t.Item1), App.Ui(() => F<ComboBox>("time_comboBox1").Items.Cast<string>().ToArray()));
+        Assert.Equal(intervals.Select(t => t.Item1 + " " + (t.Item2 * 100)), App.Ui(() => App.Get<List<TimeSetting>>("time_settings").Select(s => s.Name + " " + s.SavePeriod).ToArray()));
+        Assert.Equal(intervals.Select(t => t.Item1), App.Ui(() => App.Get<ComboBox>("time_comboBox1").Items.Cast<string>().ToArray()));
         // The PIN field starts empty; the stand-in's PIN is 0.
         old[7] = "0000";
         Edit(names, old);
@@ -127,14 +127,14 @@ public class UsbJobs
         {
             Edit(new[] { "name_textBox" }, new object[] { "Locked-1" });
             // Leaving the tab offers to save the change.
-            App.Open(() => F<TabControl>("tabs").SelectedIndex = 3);
+            App.Open(() => App.Get<TabControl>("tabs").SelectedIndex = 3);
             App.Answer("Yes");
             App.Answer("OK", d => ((Pin)d).pin_maskedTextBox.Text = "9999");
             App.Answer("OK", d => ((Pin)d).pin_maskedTextBox.Text = "1234");
             App.Wait(() => App.Queue("general_configuration").Any(r => r["result"].ToString() == "0"), "the saved name");
             App.Click("refresh_settings_button1");
             App.Idle();
-            Assert.Equal("Locked-1", App.Ui(() => F<TextBox>("name_textBox").Text));
+            Assert.Equal("Locked-1", App.Ui(() => App.Get<TextBox>("name_textBox").Text));
         });
     }
 
@@ -164,10 +164,10 @@ public class UsbJobs
         App.Connect();
         var row = App.Ui(() =>
         {
-            M("queue_command", (byte)0, (ushort)1, App.Port, 0UL, "block_display", ':', "0;1", false, true, false, (short)-1);
+            App.Call("queue_command", (byte)0, (ushort)1, App.Port, 0UL, "block_display", ':', "0;1", false, true, false, (short)-1);
             var queued = App.Queue().Last();
             int id = Convert.ToInt32(queued["id"]);
-            M("receive_command", string.Format(reply, id, id % 255 + 1), 0UL);
+            App.Call("receive_command", string.Format(reply, id, id % 255 + 1), 0UL);
             return queued["result"] + " " + queued["awaited_results"];
         });
         Assert.Equal(result + " " + (result == "" ? 1 : 0), row);
@@ -178,9 +178,9 @@ public class UsbJobs
     public void RepliesWithTooFewFieldsLeaveThePagesUnchanged()
     {
         App.Connect();
-        Fields("general_configuration", "0;65520;4;15;1;3;16;65535;1;Short;OUT1;OUT2;0", () => F<TextBox>("name_textBox").Text);
-        Fields("mode_configuration", App.Get<ushort>("dip_mode") + ";0;0;100;0.00;100.00;0;0;0.00;10.00;Short;;0;0;500;0;100;61440;800;0;100;3840", () => F<TextBox>("caption1_textBox").Text);
-        Fields("time_settings", "0" + string.Concat(Enumerable.Repeat(";1;Short", 13)), () => F<List<TimeSetting>>("time_settings")[0].Name);
+        Fields("general_configuration", "0;65520;4;15;1;3;16;65535;1;Short;OUT1;OUT2;0", () => App.Get<TextBox>("name_textBox").Text);
+        Fields("mode_configuration", App.Get<ushort>("dip_mode") + ";0;0;100;0.00;100.00;0;0;0.00;10.00;Short;;0;0;500;0;100;61440;800;0;100;3840", () => App.Get<TextBox>("caption1_textBox").Text);
+        Fields("time_settings", "0" + string.Concat(Enumerable.Repeat(";1;Short", 13)), () => App.Get<List<TimeSetting>>("time_settings")[0].Name);
         App.Click("refresh_settings_button1");
         App.Idle();
     }
@@ -207,18 +207,13 @@ public class UsbJobs
         }
     }
 
-    /// <summary>A field or method of the main window, for code already on the UI thread.</summary>
-    static T F<T>(string name) => (T)App.Field(typeof(Manager), name).GetValue(App.Window);
+    static string[] Row(string port) => App.Get<ListView>("devices_listView").Items.Cast<ListViewItem>().Where(i => i.Text == port).SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)).ToArray();
 
-    static object M(string method, params object[] args) => typeof(Manager).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(App.Window, args);
-
-    static string[] Row(string port) => F<ListView>("devices_listView").Items.Cast<ListViewItem>().Where(i => i.Text == port).SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)).ToArray();
-
-    static bool[] TabsEnabled() => App.Ui(() => new[] { "style_tabpage", "splash_tabpage", "settings_tabpage", "thresholds_tabPage", "linearization_tabpage", "data_tabpage", "counter_tabPage", "xbee_remote_values_tabPage", "advanced_tabpage" }.Select(t => F<TabPage>(t).Enabled).ToArray());
+    static bool[] TabsEnabled() => App.Ui(() => new[] { "style_tabpage", "splash_tabpage", "settings_tabpage", "thresholds_tabPage", "linearization_tabpage", "data_tabpage", "counter_tabPage", "xbee_remote_values_tabPage", "advanced_tabpage" }.Select(t => App.Get<TabPage>(t).Enabled).ToArray());
 
     static object Value(object c) => c is NumericUpDown n ? n.Value : c is CheckBox b ? b.Checked : c is ComboBox x ? x.SelectedIndex : (object)((Control)c).Text;
 
-    static object[] Read(params string[] controls) => App.Ui(() => controls.Select(c => Value(F<object>(c))).ToArray());
+    static object[] Read(params string[] controls) => App.Ui(() => controls.Select(c => Value(App.Get<object>(c))).ToArray());
 
     /// <summary>
     /// Sets the controls' values on their tab as the user does (leaving a tab with unsaved edits
@@ -226,8 +221,8 @@ public class UsbJobs
     /// </summary>
     static object[] Edit(string[] controls, object[] values) => App.Ui(() => controls.Select((name, i) =>
     {
-        App.Show(F<Control>(name));
-        var c = F<object>(name);
+        App.Show(App.Get<Control>(name));
+        var c = App.Get<object>(name);
         var old = Value(c);
         if (c is NumericUpDown n) n.Value = (decimal)values[i];
         else if (c is CheckBox b) b.Checked = (bool)values[i];
@@ -238,7 +233,7 @@ public class UsbJobs
 
     static void Mode(int mode)
     {
-        App.Ui(() => F<ComboBox>("mode_comboBox").SelectedIndex = mode);
+        App.Ui(() => App.Get<ComboBox>("mode_comboBox").SelectedIndex = mode);
         App.Idle();
         Assert.Equal(mode, App.Get<ushort>("dip_mode"));
     }
@@ -246,7 +241,7 @@ public class UsbJobs
     /// <summary>Chooses the backlight option, which opens the colour dialog, and picks the colour there.</summary>
     static void Colour(string combo, int option, Color colour)
     {
-        App.Open(() => F<ComboBox>(combo).SelectedIndex = option);
+        App.Open(() => App.Get<ComboBox>(combo).SelectedIndex = option);
         var swatch = typeof(Form).Assembly.GetType("System.Windows.Forms.ColorDialog+BaseColorControl+SmallColorControl");
         App.Answer("OK", d => swatch.GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(
             App.Controls(d).First(c => c.GetType() == swatch && ((Color)swatch.GetProperty("InternalColor", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(c)).ToArgb() == colour.ToArgb()), new object[] { EventArgs.Empty }));
@@ -286,7 +281,7 @@ public class UsbJobs
     /// <summary>Queues the command for a port that is not open and returns the bytes its queue row holds.</summary>
     static string Send(string command, char op, string value) => App.Ui(() =>
     {
-        M("queue_command", (byte)0, (ushort)1, "unsent", 0UL, command, op, value, false, true, false, (short)-1);
+        App.Call("queue_command", (byte)0, (ushort)1, "unsent", 0UL, command, op, value, false, true, false, (short)-1);
         return Encoding.Default.GetString((byte[])App.Queue().Last()["command_bytes"]);
     });
 
