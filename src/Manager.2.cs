@@ -3266,6 +3266,7 @@ namespace FenreNo
             modbus_master_dataGridView.DataSource = modbus_master_dataSet;
             modbus_master_dataGridView.MultiSelect = false;
             modbus_master_dataGridView.Name = "modbus_master_dataGridView";
+            modbus_master_dataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(modbus_master_dataGridView_CellFormatting);
             modbus_master_dataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(modbus_master_dataGridView_DataError);
             modbus_master_dataGridView.EnabledChanged += new System.EventHandler(modbus_master_dataGridView_EnabledChanged);
             // 
@@ -3283,14 +3284,14 @@ namespace FenreNo
             // 
             dataGridViewComboBoxColumn1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             dataGridViewComboBoxColumn1.DataPropertyName = "modbus_remote_value_action";
-            dataGridViewComboBoxColumn1.DataSource = modbus_master_dataSet;
-            dataGridViewComboBoxColumn1.DisplayMember = "modbus_targets.name";
+            dataGridViewComboBoxColumn1.DataSource = modbus_targets;
+            dataGridViewComboBoxColumn1.DisplayMember = "name";
             dataGridViewComboBoxColumn1.FillWeight = 175F;
             resources.ApplyResources(dataGridViewComboBoxColumn1, "dataGridViewComboBoxColumn1");
             dataGridViewComboBoxColumn1.Name = "dataGridViewComboBoxColumn1";
             dataGridViewComboBoxColumn1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             dataGridViewComboBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            dataGridViewComboBoxColumn1.ValueMember = "modbus_targets.number";
+            dataGridViewComboBoxColumn1.ValueMember = "number";
             // 
             // modbus_master_dataSet
             // 
@@ -3434,13 +3435,13 @@ namespace FenreNo
             // dataGridViewTextBoxColumn2
             // 
             dataGridViewTextBoxColumn2.DataPropertyName = "modbus_remote_value_regtype";
-            dataGridViewTextBoxColumn2.DataSource = modbus_master_dataSet;
-            dataGridViewTextBoxColumn2.DisplayMember = "modbus_regtypes.name";
+            dataGridViewTextBoxColumn2.DataSource = modbus_regtypes;
+            dataGridViewTextBoxColumn2.DisplayMember = "name";
             dataGridViewTextBoxColumn2.FillWeight = 83.94669F;
             resources.ApplyResources(dataGridViewTextBoxColumn2, "dataGridViewTextBoxColumn2");
             dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
             dataGridViewTextBoxColumn2.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            dataGridViewTextBoxColumn2.ValueMember = "modbus_regtypes.number";
+            dataGridViewTextBoxColumn2.ValueMember = "number";
             // 
             // modbusremotevalueaddressDataGridViewTextBoxColumn
             // 
@@ -3454,13 +3455,13 @@ namespace FenreNo
             // modbusremotevaluedatatypeDataGridViewTextBoxColumn
             // 
             modbusremotevaluedatatypeDataGridViewTextBoxColumn.DataPropertyName = "modbus_remote_value_datatype";
-            modbusremotevaluedatatypeDataGridViewTextBoxColumn.DataSource = modbus_master_dataSet;
-            modbusremotevaluedatatypeDataGridViewTextBoxColumn.DisplayMember = "modbus_datatypes.name";
+            modbusremotevaluedatatypeDataGridViewTextBoxColumn.DataSource = modbus_datatypes;
+            modbusremotevaluedatatypeDataGridViewTextBoxColumn.DisplayMember = "name";
             modbusremotevaluedatatypeDataGridViewTextBoxColumn.FillWeight = 83.94669F;
             resources.ApplyResources(modbusremotevaluedatatypeDataGridViewTextBoxColumn, "modbusremotevaluedatatypeDataGridViewTextBoxColumn");
             modbusremotevaluedatatypeDataGridViewTextBoxColumn.Name = "modbusremotevaluedatatypeDataGridViewTextBoxColumn";
             modbusremotevaluedatatypeDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            modbusremotevaluedatatypeDataGridViewTextBoxColumn.ValueMember = "modbus_datatypes.number";
+            modbusremotevaluedatatypeDataGridViewTextBoxColumn.ValueMember = "number";
             // 
             // modbusremotevalueshufflebytesDataGridViewCheckBoxColumn
             // 

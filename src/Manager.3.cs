@@ -646,8 +646,7 @@ namespace FenreNo
 
 				this.backlight_standard_color = standard_bg_color;
 
-				// The check is > 0, so a ';' at position 0 of the name is kept.
-				while (this.name_textBox.Text.IndexOf(';') > 0)
+				while (this.name_textBox.Text.IndexOf(';') >= 0)
 				{
 					this.name_textBox.Text = this.name_textBox.Text.Remove(this.name_textBox.Text.IndexOf(';'), 1);
 				}

@@ -164,6 +164,7 @@ namespace FenreNo
             }
 
             set_status(Resources.Texts.ready_to_connect, WarningLevel.Info, false);
+            status_radioButton.Checked = false;
             connect_button.Enabled = true;
             disconnect_button.Enabled = false;
             enableXBEEConnectionSettings(true);

@@ -1157,7 +1157,11 @@ namespace FenreNo
                                 remote_row["modbus_remote_value_shuffle_word16"] = shuffle_word16;
                                 remote_row["modbus_remote_value_shuffle_word32"] = shuffle_word32;
 
+                                // Mono's grid takes a first row added before its new row for one the user
+                                // added there (and adds it again on the next click): hide the new row meanwhile.
+                                modbus_master_dataGridView.AllowUserToAddRows = false;
                                 modbus_master_dataSet.Tables["remote_values"].Rows.Add(remote_row);
+                                modbus_master_dataGridView.AllowUserToAddRows = true;
                             }
 
                             modbus_master_received = true;

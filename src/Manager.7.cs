@@ -834,6 +834,28 @@ namespace FenreNo
 
     void modbus_master_dataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
     {
+      // Mono's combo cells take the picked name itself as the value, which fails: store the picked
+      // item's number instead (nothing picked leaves the cell as it was).
+      DataGridView dataGridView = sender as DataGridView;
+      if (e.Context == DataGridViewDataErrorContexts.Commit && dataGridView.EditingControl is ComboBox box)
+      {
+        object number = box.SelectedValue;
+        dataGridView.CancelEdit();
+        if (number != null)
+          dataGridView.CurrentCell.Value = number;
+      }
+    }
+
+    void modbus_master_dataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+    {
+      // Mono's combo cells show the number itself: show the name it has in the column's list.
+      DataTable list = ((sender as DataGridView).Columns[e.ColumnIndex] as DataGridViewComboBoxColumn)?.DataSource as DataTable;
+      DataRow item = list?.Rows.Cast<DataRow>().FirstOrDefault(r => r["number"].Equals(e.Value));
+      if (item != null)
+      {
+        e.Value = item["name"];
+        e.FormattingApplied = true;
+      }
     }
 
     void save_general_settings_button_Click(object sender, EventArgs e)

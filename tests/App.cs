@@ -35,7 +35,8 @@ static class App
                 ui.Start();
                 Wait(() => Program.Manager != null && Program.Manager.InvokeRequired && Program.Manager.Visible, "the main window", 60, false);
                 window = Program.Manager;
-                EventHandler stop = (s, e) => { if (!meter.HasExited) meter.Kill(); };
+                // Killed, socat can't remove its link: the run removes it.
+                EventHandler stop = (s, e) => { if (!meter.HasExited) meter.Kill(); File.Delete(Port); };
                 AppDomain.CurrentDomain.ProcessExit += stop;
                 AppDomain.CurrentDomain.DomainUnload += stop;
             }

@@ -60,10 +60,10 @@ public class MenuJobs
         App.Idle();
     }
 
-    /// <summary>Edits the Advanced tab as the user does (the PIN field included) and saves it to the device.</summary>
+    /// <summary>Edits the Advanced tab as the user does and saves it to the device.</summary>
     static void SaveGeneral(Action edit)
     {
-        App.Ui(() => { var pin = App.Get<MaskedTextBox>("pin_maskedTextBox"); App.Show(pin); pin.Text = "0000"; edit(); });
+        App.Ui(() => { App.Show(App.Get<MaskedTextBox>("pin_maskedTextBox")); edit(); });
         App.Click("save_general_settings_button");
         App.Idle();
     }
@@ -322,7 +322,7 @@ public class MenuJobs
         App.Click("disconnect_button");
         App.Connect();
         var name = Name();
-        App.Ui(() => { App.Get<MaskedTextBox>("pin_maskedTextBox").Text = "0000"; App.Get<TextBox>("name_textBox").Text = "Unsaved"; });
+        App.Ui(() => App.Get<TextBox>("name_textBox").Text = "Unsaved");
         Assert.False(App.Get<bool>("saved"));
         App.Open(() => App.Menu("exitToolStripMenuItem"));
         var question = App.Answer("No");

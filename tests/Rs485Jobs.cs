@@ -23,7 +23,6 @@ public class Rs485Jobs
         {
             App.Show(App.Get<RadioButton>("modbus_master_radioButton"));
             App.Get<RadioButton>("modbus_master_radioButton").Checked = true;
-            App.Get<MaskedTextBox>("pin_maskedTextBox").Text = "0000";
         });
         App.Click("save_general_settings_button");
         App.Idle();
@@ -89,7 +88,6 @@ public class Rs485Jobs
         edit(true, 38400, 2, 25, 17, false, true, true);
         Assert.False(App.Ui(() => App.Get<CheckBox>("swap_byte_checkBox").Enabled || App.Get<NumericUpDown>("modbus_slave_numericUpDown").Enabled));
         var saved = group();
-        App.Ui(() => App.Get<MaskedTextBox>("pin_maskedTextBox").Text = "0000");
         App.Click("save_general_settings_button");
         App.Idle();
         Assert.Matches(@"^1;\d+;38400;2;25;17;7\r$", Sent("com_config").Last());
@@ -118,6 +116,34 @@ public class Rs485Jobs
         App.Click("get_modbus_master_button");
         App.Idle();
         Assert.Empty(Rows());
+    }
+
+    [Fact]
+    public void ModbusRowsTakeTheNamesPickedInTheGrid()
+    {
+        Master();
+        SaveTable("0;1;0;10;0;False;False;False", "0;2;0;20;0;False;False;False");
+        App.Click("disconnect_button");
+        App.Connect(2);
+        // Action, register type and data type of each row, picked by name from the cells' lists.
+        var picks = new[] { new[] { "Write remote value 2", "Holding register", "int32" }, new[] { "Read into internal value", "Input register", "float32" } };
+        var grid = App.Get<DataGridView>("modbus_master_dataGridView");
+        foreach (var (row, column) in new[] { 0, 1 }.SelectMany(r => new[] { 1, 3, 5 }.Select(c => (r, c))))
+            App.Ui(() =>
+            {
+                App.Show(grid);
+                grid.CurrentCell = grid.Rows[row].Cells[column];
+                grid.BeginEdit(true);
+                var box = (ComboBox)grid.EditingControl;
+                box.SelectedIndex = box.FindStringExact(picks[row][column / 2]);
+                grid.EndEdit();
+            });
+        App.Click("save_modbus_master_button");
+        App.Idle();
+        Assert.Equal(new[] { "0;1;19;10;4;1\r", "1;2;64;20;8;1\r", "64\r" }, Sent("modbus_master").Reverse().Take(3).Reverse());
+        App.Click("disconnect_button");
+        App.Connect(2);
+        Assert.Equal(picks, App.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => new[] { 1, 3, 5 }.Select(c => (string)r.Cells[c].FormattedValue).ToArray()).ToArray()));
     }
 
     [Fact]

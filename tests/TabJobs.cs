@@ -119,7 +119,6 @@ public class TabJobs
         Assert.Equal(("DPM72", 0m, true), App.Ui(() => (App.Get<TextBox>("name_textBox").Text, App.Get<NumericUpDown>("pointer_animation_numericUpDown").Value, App.Get<CheckBox>("multilog_checkBox").Checked)));
         App.Ui(() =>
         {
-            App.Get<MaskedTextBox>("pin_maskedTextBox").Text = "0000";
             App.Get<TextBox>("name_textBox").Text = "DPM72-1";
             App.Get<NumericUpDown>("pointer_animation_numericUpDown").Value = 15;
             App.Get<CheckBox>("multilog_checkBox").Checked = false;

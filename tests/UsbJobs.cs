@@ -46,7 +46,7 @@ public class UsbJobs
             // The stand-in's screen: black, a white bar from the left edge in rows 60-99, a grey line in row 104.
             Assert.Equal(new[] { 0, 255, 136 }, App.Ui(() => new[] { 10, 80, 104 }.Select(y => (int)((Bitmap)App.Get<PictureBox>("screen_pictureBox1").Image).GetPixel(0, y).R).ToArray()));
             App.Click("disconnect_button");
-            Assert.Equal(new object[] { 5, false, "OK" }, App.Ui(() => new object[] { App.Get<int>("runlevel"), App.Get<System.IO.Ports.SerialPort>("serialPort1").IsOpen, Row(Line)[2] }));
+            Assert.Equal(new object[] { 5, false, "OK", false }, App.Ui(() => new object[] { App.Get<int>("runlevel"), App.Get<System.IO.Ports.SerialPort>("serialPort1").IsOpen, Row(Line)[2], App.Get<RadioButton>("status_radioButton").Checked }));
         });
     }
 
@@ -112,10 +112,24 @@ public class UsbJobs
         Assert.Equal("42", App.Ui(() => App.Queue("general_configuration").Last()["result"].ToString().Split(';')[12]));
         Assert.Equal(intervals.Select(t => t.Item1 + " " + (t.Item2 * 100)), App.Ui(() => App.Get<List<TimeSetting>>("time_settings").Select(s => s.Name + " " + s.SavePeriod).ToArray()));
         Assert.Equal(intervals.Select(t => t.Item1), App.Ui(() => App.Get<ComboBox>("time_comboBox1").Items.Cast<string>().ToArray()));
-        // The PIN field starts empty; the stand-in's PIN is 0.
-        old[7] = "0000";
         Edit(names, old);
         LogIntervals(oldIntervals);
+        App.Click("save_general_settings_button");
+        App.Idle();
+    }
+
+    [Fact]
+    public void EverySemicolonIsStrippedFromTheNameBeforeItIsSent()
+    {
+        App.Connect();
+        string[] names = { "name_textBox", "output1_caption_textBox", "output2_caption_textBox" };
+        var old = Read(names);
+        Edit(names, new object[] { ";Lab;", old[1], old[2] });
+        App.Click("save_general_settings_button");
+        App.Click("refresh_settings_button2");
+        App.Idle();
+        Assert.Equal(new[] { "Lab", old[1], old[2] }, Read(names));
+        Edit(names, old);
         App.Click("save_general_settings_button");
         App.Idle();
     }

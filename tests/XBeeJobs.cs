@@ -83,7 +83,6 @@ public class XBeeJobs
         App.Ui(() =>
         {
             App.Show(App.Get<TextBox>("pan_id_textBox"));
-            App.Get<MaskedTextBox>("pin_maskedTextBox").Text = "0000";
             App.Get<RadioButton>("xbee_dynamic_radioButton").Checked = true;
             App.Get<TextBox>("pan_id_textBox").Text = "BEEF42";
             App.Get<TextBox>("link_key_textBox").Text = "C0FFEE";
