@@ -207,9 +207,9 @@ namespace FenreNo
                 {
                     // "ATQ" must be tested before "AT" because every ATQ line also starts with AT.
                     // The two characters after the prefix become the command and the rest the
-                    // argument; a line shorter than the prefix plus two characters makes Substring
-                    // throw.
-                    Program.Manager.queue_command(2, 1, Program.Manager.serialPort1.PortName, Program.Manager.connected_address, command_textBox.Text.Substring(3, 2), ' ', command_textBox.Text.Substring(5), false, true, false, -1);
+                    // argument; a line shorter than the prefix plus two characters is not sent.
+                    if (command_textBox.Text.Length >= 5)
+                        Program.Manager.queue_command(2, 1, Program.Manager.serialPort1.PortName, Program.Manager.connected_address, command_textBox.Text.Substring(3, 2), ' ', command_textBox.Text.Substring(5), false, true, false, -1);
                     return;
                                                                            
                 }
@@ -217,7 +217,8 @@ namespace FenreNo
 
                 if (command_textBox.Text.StartsWith("AT"))
                 {
-                    Program.Manager.queue_command(1, 1, Program.Manager.serialPort1.PortName, Program.Manager.connected_address, command_textBox.Text.Substring(2, 2), ' ', command_textBox.Text.Substring(4), false, true, false, -1);
+                    if (command_textBox.Text.Length >= 4)
+                        Program.Manager.queue_command(1, 1, Program.Manager.serialPort1.PortName, Program.Manager.connected_address, command_textBox.Text.Substring(2, 2), ' ', command_textBox.Text.Substring(4), false, true, false, -1);
                     return;
                     
                 }

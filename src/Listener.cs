@@ -107,8 +107,8 @@ namespace FenreNo
 
         /// <summary>
         /// Recreates the CSV with only its header. If that fails, the timer is paused while the
-        /// modal box is shown, so ticks do not run behind it. Bytes that arrived in the meantime
-        /// are discarded.
+        /// modal box is shown, so ticks do not run behind it, and then left as it was. Bytes that
+        /// arrived in the meantime are discarded.
         /// </summary>
         public void erase_live_data()
         {
@@ -129,12 +129,13 @@ namespace FenreNo
             }
             catch
             {
+                bool listening = this.port_listen_timer.Enabled;
                 this.port_listen_timer.Enabled = false;
 
                 MessageBox.Show(Resources.Texts.delete_error, Resources.Texts.delete_error);
                 this.clear_all_buffers();
                 
-                this.port_listen_timer.Enabled = true;
+                this.port_listen_timer.Enabled = listening;
             }
         }
 
@@ -187,14 +188,17 @@ namespace FenreNo
                     // next tick.
                     while (port.received_text.Contains("\r"))
                     {
-                        received_data = port.received_text.Substring(0, port.received_text.IndexOf('\r'));
+                        // A '\n' left from the previous line's CR+LF is not part of this line.
+                        received_data = port.received_text.Substring(0, port.received_text.IndexOf('\r')).TrimStart('\n');
 
                         // separate received string into elements:
                         String[] received_data_elements = received_data.Split(';');
-                        // Only lines that start with "value:" and have exactly five ';' fields are
-                        // plotted. Per the CSV header, field 2 is the counter, 3 the mode number
-                        // and 4 the value. Any other line is dropped.
-                        if (received_data_elements[0].IndexOf("value:") == 0 && received_data_elements.Length == 5)
+                        // Only lines that start with "value:" and have exactly five ';' fields, the
+                        // mode and the value numbers, are plotted. Per the CSV header, field 2 is the
+                        // counter, 3 the mode number and 4 the value. Any other line is dropped.
+                        if (received_data_elements[0].IndexOf("value:") == 0 && received_data_elements.Length == 5
+                            && short.TryParse(received_data_elements[3], System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out _)
+                            && decimal.TryParse(received_data_elements[4], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out _))
                         {
                             // Try to convert value to decimal:
                             System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en", false);
@@ -249,12 +253,13 @@ namespace FenreNo
                                 // ask user to stop listening now:
                                 this.port_listen_timer.Enabled = false;
 
-                                // Yes leaves the timer off. No discards pending input and resumes.
-                                // Either way the return skips the line removal below, so this line
-                                // stays in received_text and is parsed again on the next tick.
+                                // Yes leaves the timer off. No discards pending input, this line
+                                // with it, and resumes. After Yes the return skips the line removal
+                                // below, so this line stays in received_text.
                                 if (MessageBox.Show(Resources.Texts.measure_stream_export_failed + " " + Resources.Texts.end_recording, Resources.Texts.measure_stream_export_failed, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                 {
                                     this.clear_all_buffers();
+                                    port.received_text = "";
                                     this.port_listen_timer.Enabled = true;
                                     // The user will have to find a way to close the file that he may have had opened already.
                                 }

@@ -425,6 +425,7 @@ namespace FenreNo
 								// substring.
 								number_of_chunks = command_string.Length / cmd_length_chunk + 1;
 								blocking_temp = false;
+								chunked = true;
 							}
 							else
 							{
@@ -438,8 +439,9 @@ namespace FenreNo
 
 								// The rows are tagged by how many chunks remain, not by position.
 								// The final chunk (count 1) carries the expected result count.
-								// Earlier chunks are tagged "nth" with no awaited results, or
-								// "last" once blocking_temp has been switched back on.
+								// The first of several chunks is tagged "1st", later ones "nth"
+								// with no awaited results, or "last" once blocking_temp has been
+								// switched back on.
 								if (number_of_chunks == 1)
 								{
 									item["chunked"] = "1st";
@@ -473,7 +475,7 @@ namespace FenreNo
 								item["command_string"] = command_string.Substring(cmd_startindex, cmd_length_chunk);
 								item["command_bytes"] = Encoding.Default.GetBytes(command_string.Substring(cmd_startindex, cmd_length_chunk));
 								item["refresh"] = refresh;
-								item["blocking"] = blocking;
+								item["blocking"] = blocking_temp;
 								chunked = false;
 								cmd_startindex += cmd_length_chunk;
 								// When the next chunk would run past the end of the string, the
@@ -519,7 +521,8 @@ namespace FenreNo
 						}
 						Byte[] frame = new Byte[0];
 						// frame_type 2 is passed to the frame builder as true and frame_type 1 as
-						// false. The frame number used is the one before the increment below.
+						// false. The frame number used is the one before the increment below; the
+						// row records it from the frame (byte 4).
 						XBEEConnector.xbee_build_AT_frame(ref frame, (frame_type == 2), this.frame_nr, at_command, at_value);
 						command_string = "XBEE-AT:" + command;
 						if (this.frame_nr == 255)
@@ -536,7 +539,7 @@ namespace FenreNo
 						item0["transmitted"] = false;
 						item0["acknowledged"] = false;
 						item0["comm_frame_type"] = frame_type;
-						item0["frame_nr"] = this.command_id;
+						item0["frame_nr"] = frame[4];
 						item0["id"] = this.command_id;
 						item0["port"] = port;
 						item0["address"] = address;
@@ -618,17 +621,16 @@ namespace FenreNo
 				UInt16 mode = Convert.ToUInt16(Convert.ToInt32(this.adc_numericUpDown.Value - 1) + (col * 16) + (gnd * 64) + (Convert.ToInt32(this.measure_type_comboBox.SelectedIndex) * 256));
 
 				// The "en" culture makes these decimals use '.' whatever the local Windows culture
-				// is. The scale and threshold values, however, still format with the current
-				// culture.
+				// is.
 				var cultureInfo = new CultureInfo("en", false);
-				String params_string = this.dip_mode.ToString() + ";" + Convert.ToString(mode) + ";" + this.scale_base_numericUpDown.Value + ";" + this.scale_top_numericUpDown.Value + ";" +
+				String params_string = this.dip_mode.ToString() + ";" + Convert.ToString(mode) + ";" + this.scale_base_numericUpDown.Value.ToString(cultureInfo) + ";" + this.scale_top_numericUpDown.Value.ToString(cultureInfo) + ";" +
 										this.lower_value_numericUpDown.Value.ToString(cultureInfo) + ";" + this.upper_value_numericUpDown.Value.ToString(cultureInfo) + ";" + this.autorange_1.ToString() + ";" +
 										this.autorange_2.ToString() + ";" + this.lower_input_numericUpDown.Value.ToString(cultureInfo) + ";" + this.upper_input_numericUpDown.Value.ToString(cultureInfo) + ";" +
-										this.caption1_textBox.Text + ";" + this.caption2_textBox.Text + ";" + Convert.ToInt32(this.limit_scaling_checkBox.Checked) + ";" + this.bimetall_numericUpDown.Value + ";" +
-										Convert.ToString(this.threshold1_numericUpDown.Value * 10) + ";" +
+										this.caption1_textBox.Text + ";" + this.caption2_textBox.Text + ";" + Convert.ToInt32(this.limit_scaling_checkBox.Checked) + ";" + this.bimetall_numericUpDown.Value.ToString(cultureInfo) + ";" +
+										Convert.ToString(this.threshold1_numericUpDown.Value * 10, cultureInfo) + ";" +
 										Convert.ToString(this.threshold_switch_map[this.threshold1_switch_comboBox.SelectedIndex] + (this.threshold1_type_comboBox.SelectedIndex * 2)) + ";" +
 										Convert.ToInt32(this.hysteresis1_numericUpDown.Value * 100) + ";" + Convert.ToInt32(this.thresh_backlight_1_comboBox.SelectedIndex + backlight_color1).ToString() + ";" +
-										Convert.ToString(this.threshold2_numericUpDown.Value * 10) + ";" + Convert.ToString(threshold_switch_map[threshold2_switch_comboBox.SelectedIndex] + (threshold2_type_comboBox.SelectedIndex * 2)) + ";" +
+										Convert.ToString(this.threshold2_numericUpDown.Value * 10, cultureInfo) + ";" + Convert.ToString(threshold_switch_map[threshold2_switch_comboBox.SelectedIndex] + (threshold2_type_comboBox.SelectedIndex * 2)) + ";" +
 										Convert.ToInt32(this.hysteresis2_numericUpDown.Value * 100) + ";" + Convert.ToInt32(this.thresh_backlight_2_comboBox.SelectedIndex + backlight_color2).ToString() + ";" +
 										Convert.ToUInt16(this.peak_numericUpDown.Value);
 				this.queue_command(0, 1, this.serialPort1.PortName, this.connected_address, "mode_configuration", ':', params_string, true, true, false, -1);

@@ -669,12 +669,15 @@ namespace FenreNo
                                 if (i >= command_checksum.Length) break;
                             }
 
+                            Image previous = screen_pictureBox1.Image;
                             screen_pictureBox1.Image = (Image)target;
                             screen_pictureBox2.Image = (Image)target;
                             style_pictureBox.Image = (Image)target;
+                            if (previous != null) previous.Dispose();
                         }
                         catch
                         {
+                            target.Dispose();
                         }
                     }
                     break;
@@ -721,6 +724,11 @@ namespace FenreNo
                             {
                                 history_chart.Series.FindByName("Min/Max").Points.AddXY(Convert.ToInt32(array[0], uk), Convert.ToDouble(array[1], uk), Convert.ToDouble(array[2], uk));
                                 history_chart.Series.FindByName("Average1").Points.AddXY(Convert.ToInt32(array[0], uk), Convert.ToDouble(array[3], uk));
+
+                                // Automatic scaling is only restored when min or max is non-zero.
+                                // An all-zero sample leaves the axis as it was.
+                                if ((Convert.ToDouble(array[1], uk) != 0) || (Convert.ToDouble(array[2], uk) != 0))
+                                    history_chart.ChartAreas[0].AxisY.Maximum = Double.NaN;
                             }
                             catch
                             {
@@ -729,11 +737,6 @@ namespace FenreNo
                                 serial_read_timer.Enabled = true;
                                 abort_do_receive = true;
                             }
-
-                            // Automatic scaling is only restored when min or max is non-zero. An
-                            // all-zero sample leaves the axis as it was.
-                            if ((Convert.ToDouble(array[1], uk) != 0) || (Convert.ToDouble(array[2], uk) != 0))
-                                history_chart.ChartAreas[0].AxisY.Maximum = Double.NaN;
                         }
                     }
                     break;

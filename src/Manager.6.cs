@@ -274,11 +274,20 @@ namespace FenreNo
                 }
             }
 
-            // Closes any open literal block by adding the last byte.
-            if (prev_waarde_nul)
+            // A last byte that does not repeat joins the open literal block, or starts one when
+            // there is none or it is full.
+            if (previous_control_byte_pos == 0)
             {
-                image_buffer[previous_control_byte_value_pos]--;
-                image_buffer[buffer_write_pos] = pixel_previous;
+                if (prev_waarde_nul && image_buffer[previous_control_byte_value_pos] != 127)
+                {
+                    image_buffer[previous_control_byte_value_pos]--;
+                }
+                else
+                {
+                    image_buffer[buffer_write_pos] = 255;
+                    buffer_write_pos++;
+                }
+                image_buffer[buffer_write_pos] = pixel;
                 buffer_write_pos++;
             }
 
@@ -290,7 +299,9 @@ namespace FenreNo
                 image_buffer[buffer_write_pos] = pixel;
             }
 
+            Image previous = splash_pictureBox.Image;
             splash_pictureBox.Image = bitmap;
+            previous.Dispose();
             // The size includes the byte at the final write position.
             splash_size = buffer_write_pos + 1;
             // Images larger than the space on the device are refused and the upload button is
@@ -444,6 +455,7 @@ namespace FenreNo
             // If the dialog is cancelled or the file cannot be read as an image, loading fails and
             // a warning is shown instead of compressing.
             splash_openFileDialog.ShowDialog();
+            Image previous = splash_pictureBox.Image;
             try
             {
                 splash_pictureBox.Image = Image.FromFile(splash_openFileDialog.FileName);
@@ -453,6 +465,7 @@ namespace FenreNo
                 set_status(Texts.splash_image_not_loaded, WarningLevel.Warning, false);
                 return;
             }
+            if (previous != null) previous.Dispose();
             compress_splash();
         }
 
@@ -503,11 +516,11 @@ namespace FenreNo
                                 if (serial_read_buffer_read_pos == serial_read_buffer_size)
                                 { serial_read_buffer_read_pos = 0; }
                                 // Only replies shaped like "command:...;" are passed on; anything
-                                // else ends this tick's processing.
+                                // else is skipped.
                                 if (!bericht.Contains(":") || !bericht.Contains(";"))
-                                    return;
+                                    continue;
                                 if (bericht.IndexOf(";") < bericht.IndexOf(":"))
-                                    return;
+                                    continue;
                                 receive_command(bericht, 0);
                             }
 
@@ -970,7 +983,9 @@ namespace FenreNo
                     bitmap.SetPixel(x, y, pixel_color);
                 }
             }
+            Image previous = splash_pictureBox.Image;
             splash_pictureBox.Image = bitmap;
+            previous.Dispose();
             compress_splash();
         }
 

@@ -256,6 +256,11 @@ namespace FenreNo
           slavecom_string += ";" + ((v & (((ulong)255) << (7 - j) * 8)) >> (7 - j) * 8).ToString();
         }
 
+        // A value left empty is saved as the list's first entry (none).
+        if (remote_value_comboBoxes[i].Text == "")
+        {
+          remote_value_comboBoxes[i].SelectedIndex = 0;
+        }
         if (remote_value_comboBoxes[i].SelectedIndex != -1)
         {
           slavecom_string += ";" + remote_values_map[remote_value_comboBoxes[i].SelectedIndex];
@@ -315,7 +320,9 @@ namespace FenreNo
         }
         catch
         {
-          // If the port will not open, the run level stays at connecting and no action starts.
+          // If the port will not open, no action starts and the search ends with an error.
+          runlevel = Constants.runlevel_nothing;
+          set_status(FenreNo.Resources.Texts.failed_to_open_port + " " + serialPort1.PortName, WarningLevel.Error, false);
           return;
         }
         start_action();
@@ -525,8 +532,8 @@ namespace FenreNo
       for (int i = 0; i < 2; i++)
       {
         config += ";" + polarity_cbs[i].SelectedIndex;
-        config += ";" + (hi_triggers[i].Value * 10);
-        config += ";" + (low_triggers[i].Value * 10);
+        config += ";" + Convert.ToInt32(hi_triggers[i].Value * 10);
+        config += ";" + Convert.ToInt32(low_triggers[i].Value * 10);
       }
 
       for (int i = 0; i < 4; i++)

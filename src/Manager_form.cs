@@ -206,9 +206,19 @@ namespace FenreNo
 
                         // Direct connection so send in one package
                         backend.inbox = backend.inbox + "Sending (" + serialPort1.PortName + ") -> " + data_output_trunc + "\r\n";
-                        // Over UART the whole buffer goes out in one Write call. A write exception
-                        // here is not caught, unlike in the wireless branch.
-                        serialPort1.Write(command_bytes_out, 0, command_bytes_out.Length);
+                        // Over UART the whole buffer goes out in one Write call. A failed write ends
+                        // the connection, as in the wireless branch.
+                        try { serialPort1.Write(command_bytes_out, 0, command_bytes_out.Length); }
+                        catch
+                        {
+                            backend.inbox += ("Sending failed!\r\n");
+
+                            if (runlevel == 6)
+                            {
+                                disconnect(true);
+                                set_status(Texts.serial_error, WarningLevel.Error, false);
+                            }
+                        }
                         backend.vallavia_dataset.Tables["queue"].Rows[i]["transmitted"] = true;
 
                         // Even blocking commands are assumed to be acknowledged since there is no acknowledgement currently
@@ -517,8 +527,8 @@ namespace FenreNo
                 preserve_mode();
 
                 // Opening the stream once checks that the file can be read before any commands are
-                // queued. The stream it returns is not used.
-                try { setting_openFileDialog.OpenFile(); }
+                // queued. The stream it returns is not used, and closed at once.
+                try { setting_openFileDialog.OpenFile().Dispose(); }
                 catch 
                 {
                     set_status(Texts.file_not_loaded, WarningLevel.Warning, false);
@@ -527,8 +537,8 @@ namespace FenreNo
 
                 try
                 {
-                    StreamReader file = new StreamReader(setting_openFileDialog.FileName, Encoding.Default);
-                    load_file(file);
+                    using (StreamReader file = new StreamReader(setting_openFileDialog.FileName, Encoding.Default))
+                        load_file(file);
                     // Queried after the settings so the PCB mode display reflects the uploaded
                     // file.
                     queue_command((byte)0, 8, serialPort1.PortName, connected_address, "pcb_modes", '?', "", false, true, false, -1);
@@ -949,6 +959,7 @@ namespace FenreNo
                 catch
                 {
                     MessageBox.Show(Texts.linearization_error);
+                    return;
                 }
 
                 // Write array to data line

@@ -22,7 +22,9 @@ namespace FenreNo
 
         void browse_button_Click(object sender, EventArgs e)
         {
-            this.saveFileDialog1.ShowDialog();
+            // A cancelled dialog leaves the file name as it was.
+            if (this.saveFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
             this.filename_textBox.Text = this.saveFileDialog1.FileName;
             // Collapses a doubled suffix to one, keeping everything before its first occurrence.
             if (this.filename_textBox.Text.Contains(".dpm72.dpm72.dat"))

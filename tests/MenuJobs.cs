@@ -216,9 +216,11 @@ public class MenuJobs
             App.Ui(() =>
             {
                 var port = (Listener.vallavia_port)((IList)App.Field(typeof(Listener), "serialPorts").GetValue(listener))[0];
-                port.received_text = "value:0;0;bad1;0\rvalue:0;0;bad2;0;1.5;9\rlevel:0;0;bad3;0;1.5\r\nvalue:0;0;bad4;0;1.5\rvalue:0;0;good;0;2.5\r" + port.received_text;
+                port.received_text = "value:0;0;bad1;0\rvalue:0;0;bad2;0;1.5;9\rlevel:0;0;bad3;0;1.5\r\nvalue:0;0;crlf;0;1.5\r\nvalue:0;0;bad4;x;1.5\rvalue:0;0;bad5;0;y\rvalue:0;0;good;0;2.5\r" + port.received_text;
             });
             App.Wait(() => Recorded().Contains(";good;0;2.5;"), "the well-formed line");
+            // A line after CR+LF is read too.
+            Assert.Contains(";crlf;0;1.5;", Recorded());
             Assert.DoesNotContain(";bad", Recorded());
         });
     }
@@ -258,6 +260,11 @@ public class MenuJobs
             // The new row, and under Mono at times a row not yet bound while the queue grows, have no DataRowView.
             Assert.Contains("actual_mode", App.Ui(() => { var grid = Field<DataGridView>(debug, "log_dataGridView"); App.Show(grid); return grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<DataRowView>().Select(v => v["command"].ToString()).ToArray(); }));
             type("actual_mode:" + mode);
+            // An AT line too short for its command is not sent.
+            int queued = App.Queue().Length;
+            type("AT");
+            type("ATQ1");
+            Assert.Equal(queued, App.Queue().Length);
 
             Click(debug.export_log_button);
             Assert.Contains("actual_mode?", File.ReadAllText("vallavia_debug_log.txt"));

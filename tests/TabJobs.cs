@@ -39,7 +39,7 @@ public class TabJobs
                 g.FillRectangle(Brushes.DimGray, 130, 40, 40, 90);
             }
             Func<int, int, Color> pixel = (x, y) => kind == "noise" ? Color.FromArgb(random.Next(256), random.Next(256), random.Next(256))
-                : kind == "blank" || (x > 140 && (y >= 40 || (x / 2 + y / 2) % 2 == 1)) ? Color.Black : Color.White;
+                : kind == "blank" || (x > 140 && (y < 120 || (x / 2 + y / 2) % 2 == 1)) ? Color.Black : Color.White;
             for (int x = 0; x < 192; x++)
                 for (int y = 0; y < 160; y++)
                     if (kind != "shapes" && (kind != "checker" || x > 140))
@@ -152,6 +152,17 @@ public class TabJobs
         var lines = File.ReadAllLines("vallavia_history_data.csv");
         Assert.Equal("counter;mode;mode_nr;value;min-value;max-value;timestamp", lines[0]);
         Assert.Equal(averages, lines.Skip(1).Select(l => l.Split(';')[3]));
+
+        // A single log whose min is no number is reported, and the queue goes on.
+        var row = App.Ui(() =>
+        {
+            App.Call("queue_command", (byte)0, (ushort)1, App.Port, 0UL, "actual_mode", '?', "", false, true, false, (short)-1);
+            App.Call("stop_action");
+            return App.Queue().Last();
+        });
+        App.Open(() => App.Call("receive_command", "measure_log:0;0;5;x;2;3", 0UL));
+        App.Answer("OK");
+        App.Wait(() => row["result"].ToString() != "", "the queued command's reply");
     }
 
     static string[] Points() => App.Ui(() => App.Get<DataTable>("linearization1").Rows.Cast<DataRow>().Select(r => r["input_byte"] + "/" + r["output_byte"]).ToArray());
@@ -180,6 +191,13 @@ public class TabJobs
         App.Idle();
         Assert.Equal(36, points.Distinct().Count());
         Assert.Equal(points, Points());
+
+        // A block with an empty cell is refused and nothing is sent.
+        int sent = Sent("linearization").Length;
+        App.Ui(() => App.Get<DataTable>("linearization1").Rows[0]["input_byte"] = DBNull.Value);
+        App.Open(() => App.Click("save_linearization_button"));
+        App.Answer("OK");
+        Assert.Equal(sent, Sent("linearization").Length);
     }
 
     [Fact]
@@ -227,14 +245,17 @@ public class TabJobs
             Counter<ComboBox>("counter_type_comboBox_", 1).SelectedIndex = 3;
             Counter<ComboBox>("counter_type_comboBox_", 2).SelectedIndex = 1;
             Counter<NumericUpDown>("counter_reset_numericUpDown_", 1).Value = 120;
+            Counter<NumericUpDown>("hi_trigger_numericUpDown_", 1).Value = 2.5m;
         });
         Assert.True(App.Ui(() => App.Get<Button>("counter_cfg_button1").Enabled));
         ThresholdMap(new[] { 0, 3 });
         App.Click("save_counter_settings_button");
         App.Click("get_counter_settings_button");
         App.Idle();
-        Assert.Equal((3, 1, 120m, 0x201), App.Ui(() => (Counter<ComboBox>("counter_type_comboBox_", 1).SelectedIndex, Counter<ComboBox>("counter_type_comboBox_", 2).SelectedIndex,
-            Counter<NumericUpDown>("counter_reset_numericUpDown_", 1).Value, App.Get<int[]>("counter_config_threshold_maps")[0])));
+        Assert.Equal((3, 1, 120m, 0x201, 2.5m), App.Ui(() => (Counter<ComboBox>("counter_type_comboBox_", 1).SelectedIndex, Counter<ComboBox>("counter_type_comboBox_", 2).SelectedIndex,
+            Counter<NumericUpDown>("counter_reset_numericUpDown_", 1).Value, App.Get<int[]>("counter_config_threshold_maps")[0], Counter<NumericUpDown>("hi_trigger_numericUpDown_", 1).Value)));
+        // The trigger goes out as a whole number of tenths.
+        Assert.Equal("25", Sent("cnt_config").Last(s => s.Contains(';')).Split(';')[2]);
         App.Click("counter_reset_button2");
         App.Idle();
         Assert.Equal(new[] { "16", "32" }, Sent("reset_value").Reverse().Take(2).Reverse());

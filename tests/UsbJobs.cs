@@ -47,6 +47,14 @@ public class UsbJobs
             Assert.Equal(new[] { 0, 255, 136 }, App.Ui(() => new[] { 10, 80, 104 }.Select(y => (int)((Bitmap)App.Get<PictureBox>("screen_pictureBox1").Image).GetPixel(0, y).R).ToArray()));
             App.Click("disconnect_button");
             Assert.Equal(new object[] { 5, false, "OK", false }, App.Ui(() => new object[] { App.Get<int>("runlevel"), App.Get<System.IO.Ports.SerialPort>("serialPort1").IsOpen, Row(Line)[2], App.Get<RadioButton>("status_radioButton").Checked }));
+            // A meter unplugged while connected ends the connection with an error.
+            App.Connect(0, null, Line);
+            line.Kill();
+            line.WaitForExit();
+            App.Click("refresh_settings_button1");
+            App.Answer("OK");
+            Assert.Equal(0, App.Get<int>("runlevel"));
+            Assert.Contains(Texts.serial_error, App.Ui(() => App.Get<Label>("status_label").Text));
         });
     }
 
@@ -85,7 +93,15 @@ public class UsbJobs
             Edit(names, edits);
             Colour("thresh_backlight_1_comboBox", 1, Color.Red);
             Colour("thresh_backlight_2_comboBox", 2, Color.Blue);
-            App.Click("save_button2");
+            // Saved where the decimal separator is a comma.
+            App.Ui(() =>
+            {
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try { App.Click("save_button2"); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            });
+            Assert.Equal(125m, decimal.Parse(App.Ui(() => Encoding.ASCII.GetString((byte[])App.Queue("mode_configuration").Last()["command_bytes"])).Split(';')[16], System.Globalization.CultureInfo.InvariantCulture));
             App.Click("refresh_settings_button3");
             App.Idle();
             Assert.Equal(edits.Concat(new object[] { 1, 2 }), Read(names.Concat(new[] { "thresh_backlight_1_comboBox", "thresh_backlight_2_comboBox" }).ToArray()));
@@ -200,6 +216,7 @@ public class UsbJobs
     }
 
     const string Line = "/dev/ttyUSB5";
+    static System.Diagnostics.Process line;
 
     /// <summary>Runs the job connected to another stand-in line started with the options.</summary>
     static void OnLine(string options, Action job)
@@ -207,7 +224,7 @@ public class UsbJobs
         // A connection to the line a failed job left would pass for one to the new line.
         App.Set("saved", true);
         App.Click("disconnect_button");
-        var line = App.Line(5, options);
+        line = App.Line(5, options);
         try
         {
             App.Connect(0, null, Line);
@@ -216,7 +233,7 @@ public class UsbJobs
         }
         finally
         {
-            line.Kill();
+            if (!line.HasExited) line.Kill();
             File.Delete(Line);
         }
     }

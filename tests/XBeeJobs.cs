@@ -90,6 +90,9 @@ public class XBeeJobs
                 App.Get<CheckBox>(flag).Checked = flag == "show_network_status_checkBox";
         });
         App.Click("save_general_settings_button");
+        // The settings go out in packets; only the last holds the queue for the reply.
+        var parts = App.Ui(() => { var rows = App.Queue("general_configuration"); return rows.Where(r => r["id"].Equals(rows.Last()["id"])).Select(r => (bool)r["blocking"]).ToArray(); });
+        Assert.Equal(new[] { false, true }, parts);
         App.Idle();
         App.Click("disconnect_button");
         App.Ui(() => { App.Get<RadioButton>("xbee_router_radioButton").Checked = true; App.Get<TextBox>("pan_id_textBox").Text = ""; App.Get<CheckBox>("show_network_status_checkBox").Checked = false; });
@@ -114,6 +117,13 @@ public class XBeeJobs
         App.Click("get_com_button");
         App.Idle();
         Assert.Equal((0x0013A20041000002UL, 2), App.Ui(() => (Convert.ToUInt64(address.Text, 16), value.SelectedIndex)));
+        // A value left empty is saved as none.
+        App.Ui(() => { value.SelectedIndex = -1; value.Text = ""; });
+        App.Click("save_remote_button");
+        App.Idle();
+        App.Click("get_com_button");
+        App.Idle();
+        Assert.Equal(0, App.Ui(() => value.SelectedIndex));
     }
 
     [Fact]
@@ -177,6 +187,8 @@ public class XBeeJobs
         Assert.Equal(new[] { "OK", "" }, new[] { "SH", "SL" }.Select(c => App.Queue(c).Last()["result"].ToString()));
         var sl = App.Queue("SL").Last();
         byte id = App.Ui(() => { sl["sent"] = true; return Convert.ToByte(sl["frame_nr"]); });
+        // The row holds the frame id its frame was built with.
+        Assert.Equal(App.Ui(() => ((byte[])sl["command_bytes"])[4]), id);
         Receive(Frame(0x8B, (byte)(id + 1), 0xFF, 0xFE, 0, 0, 0));
         Assert.False(App.Ui(() => (bool)sl["transmitted"]));
         Receive(Frame(0x8B, id, 0xFF, 0xFE, 0, 0, 0));

@@ -149,7 +149,7 @@ namespace FenreNo.Stubs
                     if (n >= 0 && n < 8) mode = n;
                     return one(mode.ToString());
                 case "mode_configuration":
-                    // Thresholds arrive as decimal * 10 in the PC's culture, e.g. "125,0".
+                    // Thresholds arrive as decimal * 10, e.g. "125.0".
                     whole(f, 14, 18);
                     modes[number(f[0]) & 7] = string.Join(";", f);
                     break;
@@ -346,14 +346,14 @@ namespace FenreNo.Stubs
         }
 
         /// <summary>
-        /// Rounds the given decimal fields (with '.' or ',') to whole numbers.
+        /// Rounds the given decimal fields to whole numbers.
         /// </summary>
         static void whole(string[] f, params int[] indexes)
         {
             foreach (int i in indexes)
             {
                 decimal d;
-                if (i < f.Length && decimal.TryParse(f[i].Replace(',', '.'), NumberStyles.Float, en, out d)) f[i] = ((long)Math.Round(d)).ToString();
+                if (i < f.Length && decimal.TryParse(f[i], NumberStyles.Float, en, out d)) f[i] = ((long)Math.Round(d)).ToString();
             }
         }
 
