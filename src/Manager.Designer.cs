@@ -422,7 +422,7 @@ namespace FenreNo
             remote_address_4_comboBox = new System.Windows.Forms.ComboBox();
             remote_value_4_comboBox = new System.Windows.Forms.ComboBox();
             pictureBox2 = new System.Windows.Forms.PictureBox();
-            Papstdorf = new System.Data.DataColumn();
+            modbus_remote_value_write = new System.Data.DataColumn();
             toolTip1 = new System.Windows.Forms.ToolTip(components);
             colorDialog1 = new System.Windows.Forms.ColorDialog();
             colorDialog2 = new System.Windows.Forms.ColorDialog();
@@ -740,7 +740,7 @@ namespace FenreNo
             // settings_change_timer
             // 
             settings_change_timer.Interval = 1000;
-            settings_change_timer.Tick += new System.EventHandler(numeric_change_timer_Tick);
+            settings_change_timer.Tick += new System.EventHandler(settings_change_timer_Tick);
             // 
             // setting_openFileDialog
             // 
@@ -956,7 +956,7 @@ namespace FenreNo
             styles_listView.TileSize = new System.Drawing.Size(168, 10);
             styles_listView.UseCompatibleStateImageBehavior = false;
             styles_listView.View = System.Windows.Forms.View.Details;
-            styles_listView.SelectedIndexChanged += new System.EventHandler(style_listView2_SelectedIndexChanged);
+            styles_listView.SelectedIndexChanged += new System.EventHandler(styles_listView_SelectedIndexChanged);
             // 
             // Name_column
             // 
@@ -3696,11 +3696,11 @@ namespace FenreNo
             pictureBox2.Name = "pictureBox2";
             pictureBox2.TabStop = false;
             // 
-            // Papstdorf
+            // modbus_remote_value_write
             // 
-            Papstdorf.Caption = "Write";
-            Papstdorf.ColumnName = "modbus_remote_value_write";
-            Papstdorf.DataType = typeof(bool);
+            modbus_remote_value_write.Caption = "Write";
+            modbus_remote_value_write.ColumnName = "modbus_remote_value_write";
+            modbus_remote_value_write.DataType = typeof(bool);
             // 
             // toolTip1
             // 

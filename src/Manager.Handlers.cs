@@ -707,30 +707,30 @@ namespace FenreNo
     /// </summary>
     int counter_cfg_map_dialog(int cnt_arg)
     {
-      string[] sms = new string[modes_sort_listView.Items.Count * 2];
+      string[] labels = new string[modes_sort_listView.Items.Count * 2];
       bool[] checks = new bool[modes_sort_listView.Items.Count * 2];
 
       int i = 0;
       foreach (ListViewItem item in modes_sort_listView.Items)
       {
-        sms[i] = item.Text.Substring(3, item.Text.Length - 3) + " - " + FenreNo.Resources.Texts.threshold + " 1";
+        labels[i] = item.Text.Substring(3, item.Text.Length - 3) + " - " + FenreNo.Resources.Texts.threshold + " 1";
         // Threshold 1 of the mode at position i/2 is bit i/2 and threshold 2 is bit i/2 + 8; for
         // the third mode these are bits 2 and 10. << binds looser than +, so the whole sum is the
         // shift.
         checks[i] = (counter_config_threshold_maps[cnt_arg] & 1 << i / 2 + (i & 1) * 8) != 0;
         i++;
-        sms[i] = item.Text.Substring(3, item.Text.Length - 3) + " - " + FenreNo.Resources.Texts.threshold + " 2";
+        labels[i] = item.Text.Substring(3, item.Text.Length - 3) + " - " + FenreNo.Resources.Texts.threshold + " 2";
         checks[i] = (counter_config_threshold_maps[cnt_arg] & 1 << i / 2 + (i & 1) * 8) != 0;
         i++;
       }
 
-      time_counter tc = new time_counter(sms, checks, FenreNo.Resources.Texts.threshold_counter_map);
+      time_counter tc = new time_counter(labels, checks, FenreNo.Resources.Texts.threshold_counter_map);
       tc.ShowDialog();
 
       i = 0;
       int map = 0;
       int j = 0;
-      // Relies on the dialog's check boxes being in the same order as the sms array, alternating
+      // Relies on the dialog's check boxes being in the same order as the labels array, alternating
       // threshold 1 and 2; j tracks which of the pair is current.
       foreach (CheckBox cb in tc.flowLayoutPanel1.Controls)
       {

@@ -71,7 +71,7 @@ namespace FenreNo
 
         /// <summary>
         /// Clears all state from earlier connections and starts a fresh device search on every
-        /// serial port present. The search is driven by timers. For USB and PROFIBUS it runs at
+        /// serial port present. The search is driven by timers. For USB and RS485 it runs at
         /// runlevel 4; for XBee it starts at runlevel 1, which marks an XBee search as active.
         /// </summary>
         private void refresh_ports()
@@ -105,7 +105,7 @@ namespace FenreNo
             switch (communication_type)
             {
                 case 0: // USB
-                case 2: // PROFIBUS
+                case 2: // RS485
                     {
                         for (int i = 0; i < serial_ports.Length; i++)
                         {
@@ -476,7 +476,7 @@ namespace FenreNo
 
         /// <summary>
         /// Takes complete messages from the ring buffer between the read and write positions. USB
-        /// and PROFIBUS messages end with a carriage return (13), and XBee messages are API frames
+        /// and RS485 messages end with a carriage return (13), and XBee messages are API frames
         /// that start with 0x7E.
         /// </summary>
         private void serial_read_timer_Tick(object sender, EventArgs e)
@@ -499,7 +499,7 @@ namespace FenreNo
                 switch (communication_type)
                 {
                     case 0: // USB
-                    case 2: // PROFIBUS
+                    case 2: // RS485
                         {
                             // When the buffer runs up to its last byte, the message is ended there
                             // even without a carriage return, so it is never read across the wrap
@@ -877,7 +877,7 @@ namespace FenreNo
             time_settings_set_defaults();
             queue_command(0, 1, serialPort1.PortName, connected_address, "time_settings", '?', "", true, true, false, -1);
             queue_command(0, 1, serialPort1.PortName, connected_address, "general_configuration", '?', "", true, true, false, -1);
-            if ((communication_type == 1) || (communication_type == 2)) // Alleen bij XBee of PROFIBUS
+            if ((communication_type == 1) || (communication_type == 2)) // Alleen bij XBee of RS485
             {
                 // The receiving flag is set while the field is cleared so that its change handler
                 // does not treat this as a user edit.
@@ -889,7 +889,7 @@ namespace FenreNo
                 {
                     queue_command(0, 1, serialPort1.PortName, connected_address, "slavecom", '?', "", false, true, false, -1);
                 }
-                if (communication_type == 2) // Alleen bij PROFIBUS
+                if (communication_type == 2) // Alleen bij RS485
                 {
                     queue_command(0, 0x0040, serialPort1.PortName, connected_address, "modbus_master", '?', "", false, true, false, -1);
                 }

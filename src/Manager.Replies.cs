@@ -12,7 +12,7 @@ namespace FenreNo
     public partial class Manager : Form
     {
        /// <summary>
-       /// Handles one device reply of the form "command:error;checksum;payload". It checks the
+       /// Handles one device reply of the form "command:id;checksum;payload". It checks the
        /// framing, passes the reply to check_queue, then updates the screens or the save file
        /// depending on the command and on runlevel. Every path either calls start_action or
        /// abort_queue, except the flash-error return at the end.
@@ -20,11 +20,11 @@ namespace FenreNo
        private void do_receive_command(String input, UInt64 sender_adress)
        {
             String[] array;
-            int error = 0;
+            int reply_id = 0;
             String command = "";
             input = input.Trim(new char[] { '\n', '\r', '\0' });
             String debuginput = input;
-            String command_checksum;
+            String payload;
 
             // Keeps the inbox log short. Replies over 160 characters are logged as their first 80
             // and last 80 characters joined by "...".
@@ -52,10 +52,10 @@ namespace FenreNo
 
             try
             {
-                // The error field sits between the first ':' and the first ';'. A non-numeric
+                // The id field sits between the first ':' and the first ';'. A non-numeric
                 // value, or one outside the Int16 range, aborts the whole queue instead of
                 // skipping the reply.
-                error = Convert.ToInt16(input.Substring(input.IndexOf(':') + 1, input.IndexOf(';') - input.IndexOf(':') - 1));
+                reply_id = Convert.ToInt16(input.Substring(input.IndexOf(':') + 1, input.IndexOf(';') - input.IndexOf(':') - 1));
             }
             catch
             {
@@ -66,20 +66,20 @@ namespace FenreNo
 
             try
             {
-                // These steps strip "command:error;" and the numeric field that follows, leaving
+                // These steps strip "command:id;" and the numeric field that follows, leaving
                 // only the payload. For "general_configuration:0;123;a;b" the result is "a;b".
                 // Convert.ToByte only checks that the skipped field is a number from 0 to 255; if
                 // it is not, or if no second ';' exists, the reply is skipped.
-                command_checksum = input.Remove(0, input.IndexOf(';'));
-                command_checksum = command_checksum.TrimStart(new char[] { '\n', '\r', ':', '\0', ';' });
-                Convert.ToByte(command_checksum.Substring(0, command_checksum.IndexOf(';')));
-                command_checksum = command_checksum.Remove(0, command_checksum.IndexOf(';'));
+                payload = input.Remove(0, input.IndexOf(';'));
+                payload = payload.TrimStart(new char[] { '\n', '\r', ':', '\0', ';' });
+                Convert.ToByte(payload.Substring(0, payload.IndexOf(';')));
+                payload = payload.Remove(0, payload.IndexOf(';'));
                 // Line breaks inside the payload become '\0' so they can be trimmed at the edges.
                 // Any that sit inside the payload stay in it as '\0'.
-                command_checksum = command_checksum.Replace('\n', '\0');
-                command_checksum = command_checksum.Replace('\r', '\0');
-                command_checksum = command_checksum.TrimStart(new char[] { '\n', '\r', ':', '\0', ';' });
-                command_checksum = command_checksum.TrimEnd(new char[] { '\n', '\r', ':', '\0' });
+                payload = payload.Replace('\n', '\0');
+                payload = payload.Replace('\r', '\0');
+                payload = payload.TrimStart(new char[] { '\n', '\r', ':', '\0', ';' });
+                payload = payload.TrimEnd(new char[] { '\n', '\r', ':', '\0' });
             }
             catch
             {
@@ -88,7 +88,7 @@ namespace FenreNo
             }
 
             // check_queue runs for every reply that parsed, before any command-specific handling.
-            check_queue(error, sender_adress, command, input, command_checksum);
+            check_queue(reply_id, sender_adress, command, input, payload);
 
             bool abort_do_receive = false;
 
@@ -100,7 +100,7 @@ namespace FenreNo
                     // queue.
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         string error_code = array[0] as string;
                         if (error_code == "4")
                         {
@@ -121,11 +121,11 @@ namespace FenreNo
                     // Identify payload fields used here: [1] name, [2] pcb index into pcbs, [3]
                     // shown in column 8, [4] manual-mode flag, [5] serial, and from newer firmware
                     // [6] capability and [7] model index.
-                    if (command_checksum.Contains("TDE DPM72 ready"))
+                    if (payload.Contains("TDE DPM72 ready"))
                     {
                         dpm72_found_on_port = true;
                         dpm72_found = true;
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         dpm72_found_pcb = Convert.ToByte(array[2]);
                         String dpm72_found_pcb2 = pcbs[dpm72_found_pcb];
                         int dpm72_capability = 0;
@@ -222,7 +222,7 @@ namespace FenreNo
 
                 case "pin_required": // 2
                     // Only a payload of exactly "1" asks for a PIN.
-                    if (command_checksum == "1")
+                    if (payload == "1")
                     {
                         abort_queue();
                         set_status(Resources.Texts.pin_required, WarningLevel.Warning);
@@ -246,20 +246,20 @@ namespace FenreNo
 
                 case "pcb_modes": // 3
                     // A payload without ';' is ignored.
-                    if (command_checksum.IndexOf(';') != -1)
+                    if (payload.IndexOf(';') != -1)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         String mode_str = "?";
-                        // Bits of field [1]: bits 0–1 are div10mode, bit 4 is asjtj, bits 8–15 are
-                        // tipus. For example 0x0211 gives div10mode 1, asjtj 1 and tipus 2.
+                        // Bits of field [1]: bits 0–1 are div10mode, bit 4 is rms, bits 8–15 are
+                        // tipus. For example 0x0211 gives div10mode 1, rms 1 and tipus 2.
                         byte div10mode = (byte)(Convert.ToUInt16(array[1]) & 0x3);
-                        byte asjtj = (byte)(Convert.ToUInt16(array[1]) >> 4 & 0x1);
+                        byte rms = (byte)(Convert.ToUInt16(array[1]) >> 4 & 0x1);
                         UInt16 tempazon = Convert.ToUInt16(array[1]);
                         byte tipus = (byte)((Convert.ToUInt16(array[1]) >> 8) & 0xFF);
 
                         // mode_names is updated before the switch because types 2–11 and the
                         // default branch read it back.
-                        mode_names[Convert.ToByte(array[0])] = measure_rms_names[asjtj] + " " + Resources.Measure_types.ResourceManager.GetObject("id" + tipus);
+                        mode_names[Convert.ToByte(array[0])] = measure_rms_names[rms] + " " + Resources.Measure_types.ResourceManager.GetObject("id" + tipus);
 
                         switch (tipus)
                         {
@@ -317,7 +317,7 @@ namespace FenreNo
                 case "general_configuration": // 4
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         // At least 13 fields are needed. The 14th, holding the log flags, is
                         // optional and its absence clears both log checkboxes.
                         if (array.Length >= 13)
@@ -381,7 +381,7 @@ namespace FenreNo
                         // computed checksum. general_configuration is the reply that writes the
                         // file, clears the buffer and returns to runlevel 6, so it has to come
                         // last.
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
 
                         try
                         {
@@ -403,7 +403,7 @@ namespace FenreNo
                 case "time_settings": //5
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         // Exactly 27 fields are expected: field [0] followed by 13 pairs, each of
                         // value then name. Field [0] itself is not used here.
                         if (array.Length == 27)
@@ -421,14 +421,14 @@ namespace FenreNo
                     }
                     else if (runlevel == 7)
                     {
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "mode_configuration": // 6
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         bool nsm = false;
                         // A 23-field reply carries the extra peak field [22]. 22 fields is the
                         // minimum accepted.
@@ -518,14 +518,14 @@ namespace FenreNo
                     }
                     else if (runlevel == 7)
                     {
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     else if (runlevel == 8)
                     {
                         // Runlevel 8 gathers all eight mode configurations by slot. When slot 7
                         // arrives, they are resent in the order given by mode_config_pos.
-                        array = command_checksum.Split(new char[] { ';' });
-                        mode_config_strings[Convert.ToInt16(array[0])] = command_checksum;
+                        array = payload.Split(new char[] { ';' });
+                        mode_config_strings[Convert.ToInt16(array[0])] = payload;
 
                         if (array[0] == "7")
                         {
@@ -550,7 +550,7 @@ namespace FenreNo
                 case "slavecom": //7
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         // 41 fields are field [0] plus four blocks of 10. Each block holds 8
                         // address bytes at offsets 2–9 and a value at offset 10.
                         if (array.Length == 41)
@@ -576,14 +576,14 @@ namespace FenreNo
                                 // "X1" prints the address in hex without padding.
                                 remote_comboBoxes_address[j].Text = remote_address.ToString("X1");
 
-                                UInt16 remote_value_string = Convert.ToUInt16(array[(1 + j * 10) + 9]);
+                                UInt16 remote_value = Convert.ToUInt16(array[(1 + j * 10) + 9]);
                                 bool remote_value_found = false;
 
                                 for (int i = 0; i < remote_values_map.Length; i++)
                                 {
                                     int map_value = remote_values_map[i];
 
-                                    if (remote_value_string == map_value)
+                                    if (remote_value == map_value)
                                     {
                                         remote_comboBoxes_values[j].SelectedIndex = i;
                                         remote_value_found = true;
@@ -606,12 +606,12 @@ namespace FenreNo
                     }
                     else if (runlevel == 7)
                     {
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "actual_mode": // 8
-                    array = command_checksum.Split(new char[] { ';' });
+                    array = payload.Split(new char[] { ';' });
                     if (array.Length == 1)
                     {
                         dip_mode = Convert.ToUInt16(array[0]);
@@ -638,11 +638,11 @@ namespace FenreNo
                             int i = 0;
                             // Decoding stops at the first non-hex character or at the end of the
                             // payload. Any exception leaves the previous image in place.
-                            while (hex_chars.Contains(command_checksum[i]))
+                            while (hex_chars.Contains(payload[i]))
                             {
-                                pixels = Byte.Parse(command_checksum.Substring(i, 2), System.Globalization.NumberStyles.HexNumber);
-                                byte gray1 = (byte)(Byte.Parse(command_checksum.Substring(i + 2, 1), System.Globalization.NumberStyles.HexNumber) * 17);
-                                byte gray2 = (byte)(Byte.Parse(command_checksum.Substring(i + 3, 1), System.Globalization.NumberStyles.HexNumber) * 17);
+                                pixels = Byte.Parse(payload.Substring(i, 2), System.Globalization.NumberStyles.HexNumber);
+                                byte gray1 = (byte)(Byte.Parse(payload.Substring(i + 2, 1), System.Globalization.NumberStyles.HexNumber) * 17);
+                                byte gray2 = (byte)(Byte.Parse(payload.Substring(i + 3, 1), System.Globalization.NumberStyles.HexNumber) * 17);
 
                                 // A count of 0 draws nothing for that group.
                                 for (; pixels != 0; pixels--)
@@ -666,7 +666,7 @@ namespace FenreNo
                                 }
 
                                 i += 4;
-                                if (i >= command_checksum.Length) break;
+                                if (i >= payload.Length) break;
                             }
 
                             Image previous = screen_pictureBox1.Image;
@@ -683,7 +683,7 @@ namespace FenreNo
                     break;
 
                 case "measure_log": //10
-                    array = command_checksum.Split(new char[] { ';' });
+                    array = payload.Split(new char[] { ';' });
                     // The log time is taken at receipt, even for replies that are rejected below.
                     History_time = DateTime.Now;
 
@@ -742,7 +742,7 @@ namespace FenreNo
                     break;
 
                 case "wave_sample": //11
-                    array = command_checksum.Split(new char[] { ';' });
+                    array = payload.Split(new char[] { ';' });
                     if (array.Length == 3)
                     {
                         CultureInfo uk = new CultureInfo("en", false);
@@ -775,7 +775,7 @@ namespace FenreNo
                     break;
 
                 case "calibration_values": //13
-                    array = command_checksum.Split(new char[] { ';' });
+                    array = payload.Split(new char[] { ';' });
                     // 33 fields are field [0] for autorange, then two channels of 16 fields each:
                     // r, range, six z/v pairs, ADC value and measured value.
                     if (array.Length == 33)
@@ -835,7 +835,7 @@ namespace FenreNo
                 case "linearization": // 14
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
 
                         // The X axis follows the current scale limits even when the reply is not
                         // accepted.
@@ -864,12 +864,12 @@ namespace FenreNo
                     }
                     else if (runlevel == 7)
                     {
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "com_config": //15
-                    array = command_checksum.Split(new char[] { ';' });
+                    array = payload.Split(new char[] { ';' });
                     if (runlevel == 6)
                     {
                         // The payload layout depends on communication_type: 2 is the Modbus form
@@ -986,14 +986,14 @@ namespace FenreNo
                     }
                     else if (runlevel == 7)
                     {
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "cnt_config": // 16
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         // 47 fields are the pulse type in field [0], then 2 triggers of 3 fields,
                         // then 4 counters of 10 fields.
                         if (array.Length == 47)
@@ -1053,14 +1053,14 @@ namespace FenreNo
                     }
                     else if (runlevel == 7)
                     {
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "switchmap": //17
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         // 33 fields are field [0] plus 16 pairs of command and bit shift. All 16
                         // are stored, but only entries 8–15 are shown.
                         if (array.Length == 33)
@@ -1093,14 +1093,14 @@ namespace FenreNo
                     }
                     else if (runlevel == 7)
                     {
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "modbus_master": //18
                     if (runlevel == 6)
                     {
-                        array = command_checksum.Split(new char[] { ';' });
+                        array = payload.Split(new char[] { ';' });
                         if (array.Length == 6)
                         {
                             byte index = Convert.ToByte(array[0]);
@@ -1109,7 +1109,7 @@ namespace FenreNo
                             // Action byte: bit 0 and the high nibble combine into the action, and
                             // bit 1 is the register type. For example 0x31 gives action 1×5+3=8.
                             byte action1 = (byte)(action_byte & 1);
-                            byte action2 = (byte)((action_byte & 2) >> 1);
+                            byte regtype = (byte)((action_byte & 2) >> 1);
                             byte action3 = (byte)(action_byte >> 4);
                             byte action = (byte)(action1 * 5 + action3);
                             UInt16 register = Convert.ToUInt16(array[3]);
@@ -1134,7 +1134,7 @@ namespace FenreNo
                                 {
                                     row["modbus_remote_value_device_address"] = device_address;
                                     row["modbus_remote_value_action"] = action;
-                                    row["modbus_remote_value_regtype"] = action2;
+                                    row["modbus_remote_value_regtype"] = regtype;
                                     row["modbus_remote_value_address"] = register;
                                     row["modbus_remote_value_datatype"] = datatype;
                                     row["modbus_remote_value_shuffle_bytes"] = shuffle_bytes;
@@ -1153,7 +1153,7 @@ namespace FenreNo
                                 remote_row["modbus_remote_value_index"] = modbus_master_dataSet.Tables["remote_values"].Rows.Count;
                                 remote_row["modbus_remote_value_device_address"] = device_address;
                                 remote_row["modbus_remote_value_action"] = action;
-                                remote_row["modbus_remote_value_regtype"] = action2;
+                                remote_row["modbus_remote_value_regtype"] = regtype;
                                 remote_row["modbus_remote_value_address"] = register;
                                 remote_row["modbus_remote_value_datatype"] = datatype;
                                 remote_row["modbus_remote_value_shuffle_bytes"] = shuffle_bytes;
@@ -1172,7 +1172,7 @@ namespace FenreNo
                     }
                     else if (runlevel == 7)
                     {
-                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(command_checksum, 0, false) + ";" + command_checksum);
+                        save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
@@ -1183,7 +1183,7 @@ namespace FenreNo
 
             // A flash error aborts the queue and returns without calling start_action. It is
             // checked after the dispatch, so the command's handler has already run.
-            if (command_checksum.StartsWith("0;Flash error!"))
+            if (payload.StartsWith("0;Flash error!"))
             {
                 abort_queue();
                 set_status(Resources.Texts.flash_error, WarningLevel.Warning);

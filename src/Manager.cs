@@ -379,7 +379,7 @@ namespace FenreNo {
 		private PictureBox pictureBox9;
 		private DataSet modbus_master_dataSet;
 		private DataTable remote_values;
-		private DataColumn Papstdorf;
+		private DataColumn modbus_remote_value_write;
 		private DataColumn modbus_remote_value_device_address;
 		private DataColumn modbus_remote_value_address;
 		private DataColumn modbus_remote_value_datatype;

@@ -446,10 +446,8 @@ namespace FenreNo
         #endregion
 
         #region DPM72 Controls
-        private void numeric_change_timer_Tick(object sender, EventArgs e)
+        private void settings_change_timer_Tick(object sender, EventArgs e)
         {
-            // This handler only stops settings_change_timer, even though it is attached to a
-            // different timer name.
             settings_change_timer.Enabled = false;
         }
 
@@ -565,7 +563,7 @@ namespace FenreNo
             load_file(file);
         }
 
-        private void style_listView2_SelectedIndexChanged(object sender, EventArgs e)
+        private void styles_listView_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The index check guards against list entries that have no matching preview image.
             if (runlevel != 6 || styles_listView.SelectedItems.Count <= 0 || styles_listView.SelectedItems[0].Index >= styles_imageList_1.Images.Count)

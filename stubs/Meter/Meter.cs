@@ -20,7 +20,7 @@ namespace FenreNo.Stubs
     /// </summary>
     class Meter
     {
-        static readonly CultureInfo en = CultureInfo.InvariantCulture;
+        static readonly CultureInfo invariant = CultureInfo.InvariantCulture;
 
         /// <summary>
         /// Stream interval in ms for each index in general_configuration [0] bits 4-6.
@@ -321,8 +321,8 @@ namespace FenreNo.Stubs
         {
             string[] f = modes[m].Split(';');
             double low, high;
-            double.TryParse(f[4], NumberStyles.Float, en, out low);
-            double.TryParse(f[5], NumberStyles.Float, en, out high);
+            double.TryParse(f[4], NumberStyles.Float, invariant, out low);
+            double.TryParse(f[5], NumberStyles.Float, invariant, out high);
             return low + input(t) * (high - low);
         }
 
@@ -331,7 +331,7 @@ namespace FenreNo.Stubs
         /// </summary>
         string format(double v)
         {
-            return v.ToString("F" + (number(field("general_configuration", 8)) & 3), en);
+            return v.ToString("F" + (number(field("general_configuration", 8)) & 3), invariant);
         }
 
         void clear_modbus_table()
@@ -353,7 +353,7 @@ namespace FenreNo.Stubs
             foreach (int i in indexes)
             {
                 decimal d;
-                if (i < f.Length && decimal.TryParse(f[i], NumberStyles.Float, en, out d)) f[i] = ((long)Math.Round(d)).ToString();
+                if (i < f.Length && decimal.TryParse(f[i], NumberStyles.Float, invariant, out d)) f[i] = ((long)Math.Round(d)).ToString();
             }
         }
 
