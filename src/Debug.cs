@@ -259,9 +259,8 @@ namespace FenreNo
 
         private void tabs_KeyDown(object sender, KeyEventArgs e)
         {
-            // Ctrl+Alt+C (key value 67) is the only shown way to enable the command line and the
-            // calibration tab. KeyCode, as Mono's KeyValue keeps the modifier bits (for Mono).
-            if (e.Alt && e.Control && (int)e.KeyCode == 67){
+            // Ctrl+Alt+C is the only shown way to enable the command line and the calibration tab.
+            if (e.Alt && e.Control && e.KeyCode == Keys.C){
             command_textBox.Enabled = true;
             wave_sample_tabpage.Enabled = true;
             }

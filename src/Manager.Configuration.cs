@@ -42,8 +42,8 @@ namespace FenreNo
 			this.xbee_firmwares = Constants.xbee_firmwares;
 			this.capability_container = new CapablilityContainerType();
 
-			this.mode_config_strings = new String[8];
-			this.mode_config_pos = new Int32[8];
+			this.mode_config_strings = new String[number_of_dip_modes];
+			this.mode_config_pos = new Int32[number_of_dip_modes];
 
 			this.switchmap_commands = new Int32[16];
 			this.switchmap_bitshifts = new Int32[16];
@@ -160,7 +160,7 @@ namespace FenreNo
 			{
 				default:
 				// Any unknown communication type is treated as USB.
-				case 0:
+				case Constants.communication_type_USB:
 					usb_radioButton.Checked = true;
 					this.enableXBEEConnectionSettings(false);
 					this.xbee_com_groupBox.Enabled = false;
@@ -176,7 +176,7 @@ namespace FenreNo
 					this.pictureBox6.Image = Properties.Resources.modbus_gruen_200;
 					this.connect_xbee_settings_panel.Visible = false;
 					break;
-				case 1:
+				case Constants.communication_type_XBEE:
 					xbee_radioButton.Checked = true;
 					this.enableXBEEConnectionSettings(true);
 					this.xbee_com_groupBox.Enabled = true;
@@ -192,7 +192,7 @@ namespace FenreNo
 					this.pictureBox6.Image = Properties.Resources.modbus_gruen_200;
 					this.connect_xbee_settings_panel.Visible = true;
 					break;
-				case 2:
+				case Constants.communication_type_rs485:
 					modbus_radioButton.Checked = true;
 					this.enableXBEEConnectionSettings(false);
 					this.xbee_com_groupBox.Enabled = false;
@@ -268,14 +268,14 @@ namespace FenreNo
 					// Values outside 0..2 are ignored and leave the current communication type as
 					// it is. A value that is not a number or does not fit in a byte throws and
 					// falls into the catch defaults.
-					if ((communication_type >= 0) && (communication_type < 3))
+					if ((communication_type >= 0) && (communication_type < Constants.number_of_communication_types))
 					{
 						this.communication_type = communication_type;
 					}
 				}
 				else
 				{
-					this.communication_type = 0;
+					this.communication_type = Constants.communication_type_default;
 				}
 				value = this.get_setting_from_string(alles, "xbee_firmwares");
 				if (value != "")
@@ -299,7 +299,7 @@ namespace FenreNo
 			{
 				this.xbee_pan_id = "1A2B3C";
 				this.xbee_key = "0000000";
-				this.communication_type = 0;
+				this.communication_type = Constants.communication_type_default;
 				this.forcebacklightcontrolToolStripMenuItem.Checked = false;
 				this.autorefreshScreenToolStripMenuItem.Checked = true;
 				this.expertSettingsToolStripMenuItem.Checked = false;
@@ -330,7 +330,7 @@ namespace FenreNo
 
 			this.show_remote_values_indicator_checkBox.Enabled = this.show_network_status_checkBox.Checked;
 
-			if (this.communication_type == 1)	//xbee
+			if (this.communication_type == Constants.communication_type_XBEE)	//xbee
 			{
 				this.show_xbee_role_checkBox.Enabled = this.show_network_status_checkBox.Checked;
 				this.show_xbee_channel_checkBox.Enabled = this.show_network_status_checkBox.Checked;
@@ -368,7 +368,7 @@ namespace FenreNo
 			new_queue_item_pending = true;
 			// A checksum of -1 means it is computed from the value text. Any other value must fit
 			// in a byte, or Convert.ToByte throws.
-			if (checksum == -1)
+			if (checksum == generate_checksum)
 			{
 				crc = this.dpm72_calculate_checksum(value, 0, false);
 			}
@@ -390,7 +390,7 @@ namespace FenreNo
 				// get command string for non-AT commands
 				switch (frame_type)
 				{
-					case 0:
+					case Constants.communication_frame_type_command:
 						String command_prefix = ";";
 						// The ';' separator before the value is left out for empty values, so a
 						// query is sent as "cmd?id;crc\r".
@@ -401,7 +401,7 @@ namespace FenreNo
 						command_string = command + operator_ch.ToString() + this.command_id + ";" + crc.ToString() + command_prefix + value + "\r";
 
 						// if there is a dpm and (connected via usb or statusindicator), insert it in queue
-						if (this.communication_type == 1)
+						if (this.communication_type == Constants.communication_type_XBEE)
 						{
 							Boolean blocking_temp = blocking;
 							// Chunking applies only to plain text frames on the radio link. 8 + 18
@@ -414,12 +414,12 @@ namespace FenreNo
 							Boolean chunked = false;
 							int cmd_startindex = 0;
 							int cmd_length_chunk = 0;
-							if (pkt_length > 100)
+							if (pkt_length > Constants.xbee_chunk_length)
 							{
 								// Once chunked, the whole command is queued as non-blocking parts,
 								// so no single part holds the queue while later parts are still
 								// unsent. Blocking is restored only for the final part, below.
-								cmd_length_chunk = (100 - 8 - 18);
+								cmd_length_chunk = (Constants.xbee_chunk_length - 8 - 18);
 								// When the length is an exact multiple of 74 this gives one chunk
 								// more than needed. The last loop pass then takes a zero-length
 								// substring.
@@ -508,8 +508,8 @@ namespace FenreNo
 						}
 						break;
 
-					case 1:
-					case 2:
+					case Constants.communication_frame_type_xbee_API_AT:
+					case Constants.communication_frame_type_xbee_API_AT_QUEUE:
 						// AT commands take their two-letter code from the first two characters of
 						// command, so command must be at least 2 characters long. The value is hex
 						// text, two digits per byte; an odd final digit is dropped.
@@ -523,7 +523,7 @@ namespace FenreNo
 						// frame_type 2 is passed to the frame builder as true and frame_type 1 as
 						// false. The frame number used is the one before the increment below; the
 						// row records it from the frame (byte 4).
-						XBEEConnector.xbee_build_AT_frame(ref frame, (frame_type == 2), this.frame_nr, at_command, at_value);
+						XBEEConnector.xbee_build_AT_frame(ref frame, (frame_type == Constants.communication_frame_type_xbee_API_AT_QUEUE), this.frame_nr, at_command, at_value);
 						command_string = "XBEE-AT:" + command;
 						if (this.frame_nr == 255)
 						{
@@ -556,7 +556,7 @@ namespace FenreNo
 				// USB and Modbus send the whole text string as a single row with no chunking. For
 				// AT frame types command_string is only a label, so these rows carry that label's
 				// bytes and not the built frame.
-				if (this.communication_type == 0 || this.communication_type == 2)	// if local connection via usb or if connected via Modbus external is required
+				if (this.communication_type == Constants.communication_type_USB || this.communication_type == Constants.communication_type_rs485)	// if local connection via usb or if connected via Modbus external is required
 				{
 					DataRow cmd_queue_item = backend.vallavia_dataset.Tables["queue"].NewRow();
 					cmd_queue_item["chunked"] = "1st";
@@ -672,7 +672,7 @@ namespace FenreNo
 
 				switch (this.communication_type)
 				{
-					case 1:
+					case Constants.communication_type_XBEE:
 						try
 						{
 							// build pan id string from input
@@ -736,7 +736,7 @@ namespace FenreNo
 							this.set_status(Texts.xbee_com_config_format_error, WarningLevel.Error, false);
 						}
 						break;
-					case 2:
+					case Constants.communication_type_rs485:
 						// build general communication option
 
 						var data_format = 1 - Convert.ToInt16(this.swap_byte_checkBox.Checked) + Convert.ToInt16(this.swap_word16_checkBox.Checked) * 2 + Convert.ToInt16(this.swap_word32_checkBox.Checked) * 4;

@@ -21,7 +21,7 @@ namespace FenreNo
         {
             // Connecting is only allowed from runlevel 3 or 5. On success it moves to runlevel 6,
             // and disconnect_device returns to 5.
-            if ((runlevel != 5) && (runlevel != 3)) return false;
+            if ((runlevel != Constants.runlevel_ready_to_connect) && (runlevel != Constants.runlevel_xbee_device_enumeration)) return false;
 
             abort_queue();
             stop_action();
@@ -44,7 +44,7 @@ namespace FenreNo
                 // With communication_type 1, the address column holds a hex string after a
                 // two-character prefix. Substring(2) strips that prefix before parsing as base 16.
                 // A shorter or non-hex text throws.
-                if (communication_type == 1)
+                if (communication_type == Constants.communication_type_XBEE)
                     connected_address = Convert.ToUInt64(devices_listView.SelectedItems[0].SubItems[1].Text.Substring(2), 16);
                 else connected_address = 0;
 
@@ -72,7 +72,7 @@ namespace FenreNo
                 // settings requests. Replies to get_all_settings therefore have a reader.
                 serial_read_timer.Enabled = true;
 
-                runlevel = 6;
+                runlevel = Constants.runlevel_connected;
 
                 set_status(Resources.Texts.connected, WarningLevel.Info, false);
                 devices_listView.SelectedItems[0].SubItems[2].Text = Resources.Texts.status_connected;
@@ -105,7 +105,7 @@ namespace FenreNo
             xbee_search_timer.Enabled = false;
             stop_action();
 
-            runlevel = 0;
+            runlevel = Constants.runlevel_nothing;
 
             general_settings_received = false;
             mode_settings_received = false;
@@ -157,8 +157,8 @@ namespace FenreNo
             {
                 // Only communication types 0 and 2 close the port here. For type 1 the port stays
                 // open.
-                case 0:
-                case 2:
+                case Constants.communication_type_USB:
+                case Constants.communication_type_rs485:
                     serialPort1.Close();
                     break;
             }
@@ -169,7 +169,7 @@ namespace FenreNo
             disconnect_button.Enabled = false;
             enableXBEEConnectionSettings(true);
 
-            runlevel = 5;
+            runlevel = Constants.runlevel_ready_to_connect;
 
             foreach (ListViewItem item in devices_listView.Items)
             {
@@ -197,7 +197,7 @@ namespace FenreNo
             action = true;
             serial_send_timer.Start();
 
-            serial_send_timeout.Interval = 30000;
+            serial_send_timeout.Interval = Constants.serial_send_timeout_interval;
             serial_send_timeout.Start();
         }
 
@@ -348,7 +348,7 @@ namespace FenreNo
                 row["result"] = value;
                 row["frame_nr"] = 0;
                 row["blocking"] = false;
-                row["comm_frame_type"] = (byte)0;
+                row["comm_frame_type"] = Constants.communication_frame_type_command;
 
                 backend.vallavia_dataset.Tables["queue"].Rows.Add(row);
             }

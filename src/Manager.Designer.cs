@@ -595,9 +595,9 @@ namespace FenreNo
             serialPort1.BaudRate = 19200;
             serialPort1.PortName = "none";
             serialPort1.ReadBufferSize = serial_read_buffer_size;
-            serialPort1.ReadTimeout = maximum_displayed_points;
-            serialPort1.WriteBufferSize = serial_read_buffer_size;
-            serialPort1.WriteTimeout = maximum_displayed_points;
+            serialPort1.ReadTimeout = 500;
+            serialPort1.WriteBufferSize = 64000;
+            serialPort1.WriteTimeout = 500;
             serialPort1.ErrorReceived += new System.IO.Ports.SerialErrorReceivedEventHandler(serialPort1_ErrorReceived);
             serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(serialPort1_DataReceived);
             // 
@@ -3705,7 +3705,7 @@ namespace FenreNo
             // toolTip1
             // 
             toolTip1.AutoPopDelay = 10000;
-            toolTip1.InitialDelay = maximum_displayed_points;
+            toolTip1.InitialDelay = 500;
             toolTip1.IsBalloon = true;
             toolTip1.ReshowDelay = 100;
             toolTip1.ShowAlways = true;

@@ -88,14 +88,13 @@ namespace FenreNo
     void upload_order()
     {
       preserve_mode();
-      // Sets runlevel 8, the same value as Constants.runlevel_sorting.
-      runlevel = 8;
+      runlevel = Constants.runlevel_sorting;
 
       set_status(FenreNo.Resources.Texts.sorting_modes, WarningLevel.Info, true);
 
       // Assumes the list holds at least 8 items; with fewer, Items[i] throws. Per position, the
       // mode is selected and then its configuration is requested.
-      for (int i = 0; i < 8; i++)
+      for (int i = 0; i < number_of_dip_modes; i++)
       {
         mode_config_pos[i] = Convert.ToInt16(modes_sort_listView.Items[i].SubItems[1].Text);
         queue_command(0, 1, serialPort1.PortName, connected_address, "actual_mode", ':', i.ToString(), false, true, false, -1);

@@ -104,8 +104,8 @@ namespace FenreNo
 
             switch (communication_type)
             {
-                case 0: // USB
-                case 2: // RS485
+                case Constants.communication_type_USB:
+                case Constants.communication_type_rs485:
                     {
                         for (int i = 0; i < serial_ports.Length; i++)
                         {
@@ -119,7 +119,7 @@ namespace FenreNo
                             queue_command(0, 1, serial_ports[i], 0, "identify", '?', "", false, false, false, -1); // Controleer elke COM-poort 2 keer.
                             queue_command(0, 1, serial_ports[i], 0, "identify", '?', "", false, true, false, -1);
                         }
-                        runlevel = 4;
+                        runlevel = Constants.runlevel_identify;
 
                         set_status(Texts.processing_ports, WarningLevel.Info, true);
 
@@ -129,7 +129,7 @@ namespace FenreNo
                         USB_identify_timer.Enabled = true;
                     }
                     break;
-                case 1: // XBee
+                case Constants.communication_type_XBEE:
                     {
                         for (int i = 0; i < serial_ports.Length; i++)
                         {
@@ -139,7 +139,7 @@ namespace FenreNo
                             // allowed version is taken as the XBee port (see receive_xbee_frame).
                             queue_command(1, 1, serial_ports[i], 0, "VR", ' ', "", false, true, false, -1); // Controleer met elke COM-poort of er een XBee-module wordt gevonden.
                         }
-                        runlevel = 1;
+                        runlevel = Constants.runlevel_xbee_port_enumeration;
 
                         set_status(Texts.search_xbee, WarningLevel.Info, true);
 
@@ -334,7 +334,7 @@ namespace FenreNo
                 string characters;
                 // Pages that begin past the encoded data are sent with only their page number and
                 // no image bytes.
-                if ((page_adress * 256) > splash_size)
+                if ((page_adress * dpm72_transfer_buffer_page_size) > splash_size)
                 {
                     characters = Convert.ToString(page_adress);
                     queue_command(0, 1, serialPort1.PortName, connected_address, "load_buffer_splash", ':', characters, false, true, write_to_file, -1);
@@ -345,7 +345,7 @@ namespace FenreNo
                     {
                         // Each page is sent as a page number, a ";" and then 512 lowercase hex
                         // characters.
-                        characters = BitConverter.ToString(image_buffer, (page_adress * 256) + (buffer_adress * 256), 256).Replace("-", String.Empty).ToLower();
+                        characters = BitConverter.ToString(image_buffer, (page_adress * dpm72_transfer_buffer_page_size) + (buffer_adress * dpm72_transfer_buffer_size), dpm72_transfer_buffer_size).Replace("-", String.Empty).ToLower();
                         characters = page_adress.ToString() + ";" + characters;
                         queue_command(0, 1, serialPort1.PortName, connected_address, "load_buffer_splash", ':', characters, false, true, write_to_file, -1);
                     }
@@ -498,8 +498,8 @@ namespace FenreNo
             {
                 switch (communication_type)
                 {
-                    case 0: // USB
-                    case 2: // RS485
+                    case Constants.communication_type_USB:
+                    case Constants.communication_type_rs485:
                         {
                             // When the buffer runs up to its last byte, the message is ended there
                             // even without a carriage return, so it is never read across the wrap
@@ -527,7 +527,7 @@ namespace FenreNo
                             break;
                         }
 
-                    case 1: // XBee
+                    case Constants.communication_type_XBEE:
                         {
                             if (serial_read_buffer[i] == 126) // Detectie start van XBee-frame.
                             {
@@ -607,7 +607,7 @@ namespace FenreNo
                                     // Only versions in the allowed list are accepted, and only
                                     // while the port search is active (runlevel 1). The timer is
                                     // restarted so the next step starts right away.
-                                    if (xbee_firmwares.Contains(version) && runlevel == 1) // De ontvangen versie staat in de lijst van toegestane versies en verder zoeken is actief.
+                                    if (xbee_firmwares.Contains(version) && runlevel == Constants.runlevel_xbee_port_enumeration) // De ontvangen versie staat in de lijst van toegestane versies en verder zoeken is actief.
                                     {
                                         xbee_port = serialPort1.PortName;
                                         xbee_search_timer.Enabled = false;
@@ -628,7 +628,7 @@ namespace FenreNo
                                         string node_address = xbee_api_buffer[10].ToString("X2") + xbee_api_buffer[11].ToString("X2") + xbee_api_buffer[12].ToString("X2") + xbee_api_buffer[13].ToString("X2") + xbee_api_buffer[14].ToString("X2") + xbee_api_buffer[15].ToString("X2") + xbee_api_buffer[16].ToString("X2") + xbee_api_buffer[17].ToString("X2");
                                         // On the first discovery reply, the placeholder row for
                                         // the XBee module is cleared from the list.
-                                        if (runlevel == 3) // Devices wissen als eerste bericht met node discovery binnenkomt.
+                                        if (runlevel == Constants.runlevel_xbee_device_enumeration) // Devices wissen als eerste bericht met node discovery binnenkomt.
                                         {
                                             foreach (ListViewItem item in devices_listView.Items)
                                             {
@@ -693,10 +693,10 @@ namespace FenreNo
                         backend.inbox += "\r\n";
                         // Node discovery starts only once the join has been reported (status 0x02)
                         // during startup at runlevel 2, and the state then moves to runlevel 3.
-                        if ((status_byte == 0x02) && (runlevel == 2)) // Na de join tijdens het opstarten via ND (node discovery) naar devices zoeken.
+                        if ((status_byte == 0x02) && (runlevel == Constants.runlevel_xbee_connect)) // Na de join tijdens het opstarten via ND (node discovery) naar devices zoeken.
                         {
                             queue_command(1, 1, xbee_port, 0, "ND", ' ', "", false, true, false, -1);
-                            runlevel = 3;
+                            runlevel = Constants.runlevel_xbee_device_enumeration;
                             set_status(Texts.search_xbee_devices, WarningLevel.Info, true);
                         }
                         break;
@@ -877,7 +877,7 @@ namespace FenreNo
             time_settings_set_defaults();
             queue_command(0, 1, serialPort1.PortName, connected_address, "time_settings", '?', "", true, true, false, -1);
             queue_command(0, 1, serialPort1.PortName, connected_address, "general_configuration", '?', "", true, true, false, -1);
-            if ((communication_type == 1) || (communication_type == 2)) // Alleen bij XBee of RS485
+            if ((communication_type == Constants.communication_type_XBEE) || (communication_type == Constants.communication_type_rs485)) // Alleen bij XBee of RS485
             {
                 // The receiving flag is set while the field is cleared so that its change handler
                 // does not treat this as a user edit.
@@ -885,11 +885,11 @@ namespace FenreNo
                 link_key_textBox.Text = "";
                 receiving = false;
                 queue_command(0, 1, serialPort1.PortName, connected_address, "com_config", '?', "", true, true, false, -1);
-                if (communication_type == 1) // Alleen bij XBee
+                if (communication_type == Constants.communication_type_XBEE) // Alleen bij XBee
                 {
                     queue_command(0, 1, serialPort1.PortName, connected_address, "slavecom", '?', "", false, true, false, -1);
                 }
-                if (communication_type == 2) // Alleen bij RS485
+                if (communication_type == Constants.communication_type_rs485) // Alleen bij RS485
                 {
                     queue_command(0, 0x0040, serialPort1.PortName, connected_address, "modbus_master", '?', "", false, true, false, -1);
                 }
@@ -897,7 +897,7 @@ namespace FenreNo
             queue_command(0, 8, serialPort1.PortName, connected_address, "pcb_modes", '?', "", false, true, false, -1);
             queue_command(0, 1, serialPort1.PortName, connected_address, "actual_mode", '?', "", true, true, false, -1);
             queue_command(0, 1, serialPort1.PortName, connected_address, "mode_configuration", '?', "", true, true, false, -1);
-            if (capability_container.has_capability(0x0001))
+            if (capability_container.has_capability(CapablilityContainerType.initialised))
             {
                 queue_command(0, 1, serialPort1.PortName, connected_address, "switchmap", '?', "", false, true, false, -1);
                 queue_command(0, 1, serialPort1.PortName, connected_address, "linearization", '?', "", false, true, false, -1);
@@ -1003,13 +1003,13 @@ namespace FenreNo
         {
             // Any tab other than the first connects automatically, except with XBee, where a node
             // must be chosen first.
-            if ((e.TabPageIndex != 0) && (communication_type != 1)) // Buiten het eerste tabje verbinden, behalve bij XBee.
+            if ((e.TabPageIndex != 0) && (communication_type != Constants.communication_type_XBEE)) // Buiten het eerste tabje verbinden, behalve bij XBee.
             {
                 connect();
             }
             // Runlevel 6 is treated as a full connection to the device here; only then are unsaved
             // changes offered for saving.
-            if (runlevel == 6) // Alleen bij een volwaardige verbinding met de DPM72.
+            if (runlevel == Constants.runlevel_connected) // Alleen bij een volwaardige verbinding met de DPM72.
             {
                 if (!saved)
                 {
@@ -1038,7 +1038,7 @@ namespace FenreNo
         private void tabs_Deselecting(object sender, TabControlCancelEventArgs e)
         {
             // Hides the splash screen on the device when the splash tab is left.
-            if ((runlevel == 6) && (tabs.SelectedTab.Name == "splash_tabpage")) // Wissel van Splash-tabje? Verberg dan het splash-scherm.
+            if ((runlevel == Constants.runlevel_connected) && (tabs.SelectedTab.Name == "splash_tabpage")) // Wissel van Splash-tabje? Verberg dan het splash-scherm.
             {
                 queue_command(0, 1, serialPort1.PortName, connected_address, "show_splash", ':', "0", true, true, false, -1);
             }

@@ -98,7 +98,7 @@ namespace FenreNo
                     // Error replies are only acted on in runlevel 6. Code "4" gets its own
                     // message; every other code is reported as a serial error, and both abort the
                     // queue.
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
                         string error_code = array[0] as string;
@@ -141,7 +141,7 @@ namespace FenreNo
                             // Bit 2 is always assumed, and the listed pcbs also get 28, so their
                             // estimate is 30.
                             dpm72_capability |= 2;
-                            byte[] pcbs_without_strom = { 4, 3, 5, 7, 6 };
+                            byte[] pcbs_without_strom = { pcb_mp, pcb_mpn, pcb_mpp, pcb_mppa, pcb_mppv };
                             if (pcbs_without_strom.Contains(dpm72_found_pcb))
                             {
                                 dpm72_capability |= 28;
@@ -150,7 +150,7 @@ namespace FenreNo
 
                         switch (runlevel)
                         {
-                            case 3: //search devices for bluetooth products in range without vcom
+                            case Constants.runlevel_xbee_device_enumeration: //search devices for bluetooth products in range without vcom
                                 foreach (ListViewItem li in devices_listView.Items)
                                 {
                                     // Rows are matched by the sender address formatted as 16
@@ -176,8 +176,8 @@ namespace FenreNo
                                 }
                                 break;
 
-                            case 4:
-                            case 5: //search for directly connected devices
+                            case Constants.runlevel_identify:
+                            case Constants.runlevel_ready_to_connect: //search for directly connected devices
                                 foreach (ListViewItem li in devices_listView.Items)
                                 {
                                     // Direct connections are matched by port name instead of
@@ -200,12 +200,12 @@ namespace FenreNo
                                         set_status(Resources.Texts.ready_to_connect, WarningLevel.Info);
                                         // After a successful direct search the runlevel becomes 5,
                                         // even when the search started in 4.
-                                        runlevel = 5;
+                                        runlevel = Constants.runlevel_ready_to_connect;
                                     }
                                 }
                                 break;
 
-                            case 6:
+                            case Constants.runlevel_connected:
                                 {
                                     // Field [4] equal to "1" means the device is in manual mode,
                                     // so the current mode configuration is requested right away.
@@ -315,7 +315,7 @@ namespace FenreNo
                     break;
 
                 case "general_configuration": // 4
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
                         // At least 13 fields are needed. The 14th, holding the log flags, is
@@ -375,7 +375,7 @@ namespace FenreNo
                             }
                         }
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         // In runlevel 7 each reply is appended to the save buffer with a newly
                         // computed checksum. general_configuration is the reply that writes the
@@ -395,13 +395,13 @@ namespace FenreNo
                         }
 
                         save_file_string.Clear();
-                        runlevel = 6;
+                        runlevel = Constants.runlevel_connected;
                         restore_mode(false);
                     }
                     break;
 
                 case "time_settings": //5
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
                         // Exactly 27 fields are expected: field [0] followed by 13 pairs, each of
@@ -419,14 +419,14 @@ namespace FenreNo
                             time_settings_fill_time_comboBox();
                         }
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "mode_configuration": // 6
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
                         bool nsm = false;
@@ -516,11 +516,11 @@ namespace FenreNo
                             threshold2_color_panel.BackColor = Color.FromArgb(r, g, b);
                         }
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
-                    else if (runlevel == 8)
+                    else if (runlevel == Constants.runlevel_sorting)
                     {
                         // Runlevel 8 gathers all eight mode configurations by slot. When slot 7
                         // arrives, they are resent in the order given by mode_config_pos.
@@ -529,7 +529,7 @@ namespace FenreNo
 
                         if (array[0] == "7")
                         {
-                            for (int i = 0; i < 8; i++)
+                            for (int i = 0; i < number_of_dip_modes; i++)
                             {
                                 int m = mode_config_pos[i];
                                 // The first character, the slot digit, is replaced by the new slot
@@ -542,13 +542,13 @@ namespace FenreNo
                             // The mode names are requested again after reordering, and the
                             // runlevel goes back to 6.
                             queue_command(0, 8, serialPort1.PortName, connected_address, "pcb_modes", '?', "", false, true, false);
-                            runlevel = 6;
+                            runlevel = Constants.runlevel_connected;
                         }
                     }
                     break;
 
                 case "slavecom": //7
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
                         // 41 fields are field [0] plus four blocks of 10. Each block holds 8
@@ -604,7 +604,7 @@ namespace FenreNo
                             remote_received = true;
                         }
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
@@ -833,7 +833,7 @@ namespace FenreNo
                     break;
 
                 case "linearization": // 14
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
 
@@ -862,7 +862,7 @@ namespace FenreNo
                         reset_linearization_datagrid();
                         linearization_dataGridView1.Sort(this.linearization_dataGridView1.Columns["datagrid_input_value"], ListSortDirection.Ascending);
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
@@ -870,14 +870,14 @@ namespace FenreNo
 
                 case "com_config": //15
                     array = payload.Split(new char[] { ';' });
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         // The payload layout depends on communication_type: 2 is the Modbus form
                         // with 7 fields, 1 is the wireless form with 27 fields, and 0 carries
                         // nothing. com_config_received is set in all three cases.
                         switch (communication_type)
                         {
-                            case 2:
+                            case Constants.communication_type_rs485:
                                 if (array.Length == 7)
                                 {
                                     modbus_master_radioButton.Checked = array[0] != "0";
@@ -905,7 +905,7 @@ namespace FenreNo
                                 }
 
                                 break;
-                            case 1:
+                            case Constants.communication_type_XBEE:
                                 if (array.Length == 27)
                                 {
                                     // Field [0] holds the status flags tested below. Field [1] "0"
@@ -967,7 +967,7 @@ namespace FenreNo
                                     {
                                         set_status(Resources.Texts.xbee_com_config_key_empty_error, WarningLevel.Error);
                                     }
-                                    else if (xbee_pan_id == "D16A10" && xbee_key == "C077F16")
+                                    else if (xbee_pan_id == Constants.xbee_pan_id_string && xbee_key == Constants.xbee_key_string)
                                     {
                                         set_status(Resources.Texts.xbee_com_config_is_config_mode_warning, WarningLevel.Warning);
                                     }
@@ -978,20 +978,20 @@ namespace FenreNo
                                 }
 
                                 break;
-                            case 0:
+                            case Constants.communication_type_USB:
                                 break;
                         }
                         
                         com_config_received = true;
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "cnt_config": // 16
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
                         // 47 fields are the pulse type in field [0], then 2 triggers of 3 fields,
@@ -1051,14 +1051,14 @@ namespace FenreNo
                             counter_received = true;
                         }
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "switchmap": //17
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
                         // 33 fields are field [0] plus 16 pairs of command and bit shift. All 16
@@ -1091,14 +1091,14 @@ namespace FenreNo
                             switchmap_received = true;
                         }
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }
                     break;
 
                 case "modbus_master": //18
-                    if (runlevel == 6)
+                    if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
                         if (array.Length == 6)
@@ -1170,7 +1170,7 @@ namespace FenreNo
                             modbus_master_received = true;
                         }
                     }
-                    else if (runlevel == 7)
+                    else if (runlevel == Constants.runlevel_saving)
                     {
                         save_file_string.AppendLine(command + ":" + dpm72_calculate_checksum(payload, 0, false) + ";" + payload);
                     }

@@ -44,7 +44,7 @@ namespace FenreNo
             {
                 // With the port closed nothing can be sent; in runlevel 6 the link is torn down
                 // instead of leaving queued rows waiting forever.
-                if (runlevel == 6)
+                if (runlevel == Constants.runlevel_connected)
                     disconnect(true);
                 return;
             }
@@ -124,7 +124,7 @@ namespace FenreNo
                 {
                     // Resets the timeout budget for the command about to be sent, so each command
                     // gets its own wait.
-                    send_timer_timeout_count = 100;
+                    send_timer_timeout_count = Constants.serial_send_timeout_counter_value_reset;
                     break;
                 }
                 
@@ -142,7 +142,7 @@ namespace FenreNo
                 send_timer_busy = false;
 
                 // Show ready only if there was no error message just before the empty queue found
-                if (runlevel != 2)
+                if (runlevel != Constants.runlevel_xbee_connect)
                     set_status(Texts.ready, WarningLevel.Info, false);
 
                 return;
@@ -161,7 +161,7 @@ namespace FenreNo
             switch (comm_frame_type)
             {
                 // Send ASCII frame to DPM72
-                case 0:
+                case Constants.communication_frame_type_command:
                     // ASCII frames are logged as text decoded with the system default code page.
                     command_bytes_out = (byte[])backend.vallavia_dataset.Tables["queue"].Rows[i]["command_bytes"];
                     pending_command = backend.vallavia_dataset.Tables["queue"].Rows[i]["command"].ToString();
@@ -169,8 +169,8 @@ namespace FenreNo
                     break;
 
                 // Send binary frame to DPM72
-                case 1:
-                case 2:
+                case Constants.communication_frame_type_xbee_API_AT:
+                case Constants.communication_frame_type_xbee_API_AT_QUEUE:
                     // Binary frames are logged as the command name followed by a hex dump. For
                     // example, bytes 0x01 0xAB are logged as "cmd 0x01AB".
                     command_bytes_out = (byte[])backend.vallavia_dataset.Tables["queue"].Rows[i]["command_bytes"];
@@ -201,8 +201,8 @@ namespace FenreNo
                 switch (communication_type)
                 {
                     // UART Connections
-                    case 0:
-                    case 2:
+                    case Constants.communication_type_USB:
+                    case Constants.communication_type_rs485:
 
                         // Direct connection so send in one package
                         backend.inbox = backend.inbox + "Sending (" + serialPort1.PortName + ") -> " + data_output_trunc + "\r\n";
@@ -213,7 +213,7 @@ namespace FenreNo
                         {
                             backend.inbox += ("Sending failed!\r\n");
 
-                            if (runlevel == 6)
+                            if (runlevel == Constants.runlevel_connected)
                             {
                                 disconnect(true);
                                 set_status(Texts.serial_error, WarningLevel.Error, false);
@@ -227,14 +227,14 @@ namespace FenreNo
                         break;
                     
                     // XBee/ZigBee connections
-                    case 1:
+                    case Constants.communication_type_XBEE:
 
                         switch (comm_frame_type)
                         {
                             // Send ASCII command to DPM72, can be sent all together
                             // Also Show command frame
-                            case 1:
-                            case 2:
+                            case Constants.communication_frame_type_xbee_API_AT:
+                            case Constants.communication_frame_type_xbee_API_AT_QUEUE:
 
                                 // Direct connection so send in one package
                                 backend.inbox = backend.inbox + "Sending (" + serialPort1.PortName + ") -> " + data_output_trunc + "\r\n";
@@ -252,7 +252,7 @@ namespace FenreNo
                                 {
                                     backend.inbox += ("Sending failed!\r\n");
 
-                                    if (runlevel == 6)
+                                    if (runlevel == Constants.runlevel_connected)
                                     {
                                         disconnect(true);
                                         set_status(Texts.serial_error, WarningLevel.Error, false);
@@ -270,7 +270,7 @@ namespace FenreNo
                                 break;
 
                             // Send binary frame to DPM72
-                            case 0:
+                            case Constants.communication_frame_type_command:
 
                                 backend.inbox = backend.inbox + "Sending frame " + backend.vallavia_dataset.Tables["queue"].Rows[i]["frame_nr"].ToString() + " (" + serialPort1.PortName + ", 0x" + data_address.ToString("X2") + ") -> " + data_output_trunc;
 
@@ -313,7 +313,7 @@ namespace FenreNo
                                 {
                                     backend.inbox += ("\r\nSending failed!\r\n");
 
-                                    if (runlevel == 6)
+                                    if (runlevel == Constants.runlevel_connected)
                                     {
                                         disconnect(true);
                                         set_status(Texts.serial_error, WarningLevel.Error, false);
@@ -401,7 +401,7 @@ namespace FenreNo
                 }
 
                 // Calculate timeout
-                USB_identify_timer.Interval = 2500;
+                USB_identify_timer.Interval = Constants.USB_identify_timer_interval;
 
                 // Trigger delayed write to port
                 USB_identify_timer.Enabled = true;
@@ -421,12 +421,12 @@ namespace FenreNo
                     connect_button.Enabled = true;
                     connect_button.Focus();
                     set_status(Texts.ready_to_connect, WarningLevel.Info, false);
-                    runlevel = 5;
+                    runlevel = Constants.runlevel_ready_to_connect;
                 }
                 else
                 {
                     set_status(Texts.no_devices_found, WarningLevel.Warning, false);
-                    runlevel = 0;
+                    runlevel = Constants.runlevel_nothing;
                 }
 
                 // Stop port identification timer
@@ -456,7 +456,7 @@ namespace FenreNo
             if (autorefreshScreenToolStripMenuItem.Checked || enforce)
             {
                 // If a wavetype is available that supports tracking
-                if (communication_type != 1 && capability_container.has_capability(Constants.DpmCapability.DynamicColors))
+                if (communication_type != Constants.communication_type_XBEE && capability_container.has_capability(Constants.DpmCapability.DynamicColors))
                 {
                     queue_command((byte)0, 1, serialPort1.PortName, connected_address, "screen", '?', "", false, true, false, -1);
                     
@@ -515,7 +515,7 @@ namespace FenreNo
 
         private void loadToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (runlevel != 6)
+            if (runlevel != Constants.runlevel_connected)
                 return;
 
             if (setting_openFileDialog.ShowDialog() == DialogResult.OK)
@@ -551,7 +551,7 @@ namespace FenreNo
 
         private void upload_style_button_Click(object sender, EventArgs e)
         {
-            if (runlevel != 6 || styles_listView.SelectedItems.Count <= 0)
+            if (runlevel != Constants.runlevel_connected || styles_listView.SelectedItems.Count <= 0)
                 return;
             
             // Style files are embedded resources named from the second column of the selected list
@@ -566,7 +566,7 @@ namespace FenreNo
         private void styles_listView_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The index check guards against list entries that have no matching preview image.
-            if (runlevel != 6 || styles_listView.SelectedItems.Count <= 0 || styles_listView.SelectedItems[0].Index >= styles_imageList_1.Images.Count)
+            if (runlevel != Constants.runlevel_connected || styles_listView.SelectedItems.Count <= 0 || styles_listView.SelectedItems[0].Index >= styles_imageList_1.Images.Count)
                 return;
 
             style_pictureBox.Image = styles_imageList_1.Images[styles_listView.SelectedItems[0].Index];
@@ -670,7 +670,7 @@ namespace FenreNo
                     for (int j = 1; j < 5; j++)
                     {
                         String current_average = "Average" + (j).ToString();
-                        int correct_mode = (dip_mode + j - 1) % 8;
+                        int correct_mode = (dip_mode + j - 1) % number_of_dip_modes;
 
                         // Check only for avg1 length, rest is guaranteed to be less or equal 
                         if (i < history_chart.Series.FindByName(current_average).Points.Count)
@@ -790,7 +790,7 @@ namespace FenreNo
             // Set to blank
             save_file_string.Clear();
 
-            if (runlevel == 6)
+            if (runlevel == Constants.runlevel_connected)
             {
                 // Ask for file name
                 Save savestream = new Save();
@@ -814,10 +814,10 @@ namespace FenreNo
                     }
 
                     // Query all modes
-                    runlevel = 7;
+                    runlevel = Constants.runlevel_saving;
                     // Each of the 8 modes is selected first and then queried, so the configuration
                     // answer belongs to the mode just set. The order of each pair matters.
-                    for (int i = 0; i < 8; i++)
+                    for (int i = 0; i < number_of_dip_modes; i++)
                     {
                         // Setting chosen mode requests mode settings
                         queue_command((byte)0, 1, serialPort1.PortName, connected_address, "actual_mode", ':', i.ToString(), false, true, false, -1);
@@ -874,7 +874,7 @@ namespace FenreNo
 
         private void listener_button_Click(object sender, EventArgs e)
         {
-            if (runlevel != 5 && runlevel != 6)
+            if (runlevel != Constants.runlevel_ready_to_connect && runlevel != Constants.runlevel_connected)
                 return;
 
             // The listener needs the port to itself, so the manager disconnects first and rescans
@@ -889,8 +889,7 @@ namespace FenreNo
         private void tabs_KeyDown(object sender, KeyEventArgs e)
         {
             // Enable backend
-            // KeyCode, as Mono's KeyValue keeps the modifier bits (for Mono)
-            if (e.Alt && e.Control && (int)e.KeyCode == 68) /* Ctrl-Alt-D */
+            if (e.Alt && e.Control && e.KeyCode == Keys.D) /* Ctrl-Alt-D */
             {
                 backend.Show();
                 backend.Size = new Size(Screen.PrimaryScreen.WorkingArea.Width / 2, 
