@@ -284,8 +284,7 @@ namespace FenreNo
 					// list already held in xbee_firmwares, which starts out as
 					// Constants.xbee_firmwares, so the loaded ids extend that list instead of
 					// replacing it.
-					var firmwares = value.Split('-');
-					foreach (string fw in firmwares)
+					foreach (string fw in value.Split('-'))
 					{
 						this.xbee_firmwares.Add(Convert.ToInt16(fw, 16));
 					}
@@ -618,7 +617,7 @@ namespace FenreNo
 				// give 1 + 16 + 64 + 256 = 337.
 				Int32 col = Convert.ToUInt16(this.signal_type_comboBox.SelectedIndex & 1);
 				UInt16 gnd = Convert.ToUInt16((this.signal_type_comboBox.SelectedIndex & 2) >> 1);
-				UInt16 mode = Convert.ToUInt16(Convert.ToInt32(this.adc_numericUpDown.Value - 1) + (col * 16) + (gnd * 64) + (Convert.ToInt32(this.measure_type_comboBox.SelectedIndex) * 256));
+				UInt16 mode = Convert.ToUInt16(Convert.ToInt32(this.adc_numericUpDown.Value - 1) + (col * 16) + (gnd * 64) + (this.measure_type_comboBox.SelectedIndex * 256));
 
 				// The "en" culture makes these decimals use '.' whatever the local Windows culture
 				// is.
@@ -666,7 +665,7 @@ namespace FenreNo
 				var params_string = "0";
 				for (var i = 0; i < this.time_settings.Count; i++)
 				{
-					params_string += ";" + ((TimeSetting) this.time_settings[i]).SavePeriod + ";" + ((TimeSetting) this.time_settings[i]).Name;
+					params_string += ";" + this.time_settings[i].SavePeriod + ";" + this.time_settings[i].Name;
 				}
 				this.queue_command(0, 1, this.serialPort1.PortName, this.connected_address, "time_settings", ':', params_string, true, true, false, -1);
 

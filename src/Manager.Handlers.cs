@@ -132,7 +132,7 @@ namespace FenreNo
       {
         // The file's presence alone turns on expert layout and the side-by-side backend window; if
         // reading fails, the exception skips that setup.
-        string debugflag = File.ReadAllText("torbebex.flag");
+        File.ReadAllText("torbebex.flag");
         autorefreshScreenToolStripMenuItem.Checked = false;
         expertSettingsToolStripMenuItem.Checked = true;
         backend.Show();
@@ -151,7 +151,7 @@ namespace FenreNo
       try
       {
         // Debug output is turned on only when this file can be read.
-        string debugflag = File.ReadAllText("develop.flag");
+        File.ReadAllText("develop.flag");
         show_debug_info = true;
       }
       catch
@@ -463,7 +463,7 @@ namespace FenreNo
       {
         if (i < 25)
         {
-          history_chart.Series[1].Points.AddXY(i, r.NextDouble() * 120.0 + (double)i * 30.0);
+          history_chart.Series[1].Points.AddXY(i, r.NextDouble() * 120.0 + i * 30.0);
         }
         else
         {

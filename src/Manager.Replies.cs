@@ -101,7 +101,7 @@ namespace FenreNo
                     if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
-                        string error_code = array[0] as string;
+                        string error_code = array[0];
                         if (error_code == "4")
                         {
                             abort_queue();
@@ -254,7 +254,6 @@ namespace FenreNo
                         // tipus. For example 0x0211 gives div10mode 1, rms 1 and tipus 2.
                         byte div10mode = (byte)(Convert.ToUInt16(array[1]) & 0x3);
                         byte rms = (byte)(Convert.ToUInt16(array[1]) >> 4 & 0x1);
-                        UInt16 tempazon = Convert.ToUInt16(array[1]);
                         byte tipus = (byte)((Convert.ToUInt16(array[1]) >> 8) & 0xFF);
 
                         // mode_names is updated before the switch because types 2–11 and the
@@ -412,8 +411,7 @@ namespace FenreNo
 
                             for (int i = 0; i < 13; i++)
                             {
-                                TimeSetting timesetting = new TimeSetting(array[i * 2 + 2], Convert.ToInt32(array[i * 2 + 1]));
-                                time_settings.Add(timesetting);
+                                time_settings.Add(new TimeSetting(array[i * 2 + 2], Convert.ToInt32(array[i * 2 + 1])));
                             }
 
                             time_settings_fill_time_comboBox();
@@ -581,9 +579,7 @@ namespace FenreNo
 
                                 for (int i = 0; i < remote_values_map.Length; i++)
                                 {
-                                    int map_value = remote_values_map[i];
-
-                                    if (remote_value == map_value)
+                                    if (remote_value == remote_values_map[i])
                                     {
                                         remote_comboBoxes_values[j].SelectedIndex = i;
                                         remote_value_found = true;
@@ -670,9 +666,9 @@ namespace FenreNo
                             }
 
                             Image previous = screen_pictureBox1.Image;
-                            screen_pictureBox1.Image = (Image)target;
-                            screen_pictureBox2.Image = (Image)target;
-                            style_pictureBox.Image = (Image)target;
+                            screen_pictureBox1.Image = target;
+                            screen_pictureBox2.Image = target;
+                            style_pictureBox.Image = target;
                             if (previous != null) previous.Dispose();
                         }
                         catch

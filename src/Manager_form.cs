@@ -179,8 +179,7 @@ namespace FenreNo
                     data_output = data_output + "0x";
                     foreach (byte one_byte in command_bytes_out)
                     {
-                        char one_char = (char)one_byte;
-                        data_output = data_output + Convert.ToByte(one_char).ToString("X2");
+                        data_output = data_output + one_byte.ToString("X2");
                     }
                     break;
             }
@@ -281,8 +280,7 @@ namespace FenreNo
                                 // low byte and high byte. A 10-byte payload gives an 18-byte
                                 // frame.
                                 int datalen = command_bytes_out.Length;
-                                int framelen = datalen + 8;
-                                byte[] frame = new byte[framelen];
+                                byte[] frame = new byte[datalen + 8];
                                 
                                 // Frame 42, sequence 1, no address, no command, no length
                                 frame[0] = 10;
@@ -458,7 +456,7 @@ namespace FenreNo
                 // If a wavetype is available that supports tracking
                 if (communication_type != Constants.communication_type_XBEE && capability_container.has_capability(Constants.DpmCapability.DynamicColors))
                 {
-                    queue_command((byte)0, 1, serialPort1.PortName, connected_address, "screen", '?', "", false, true, false, -1);
+                    queue_command(0, 1, serialPort1.PortName, connected_address, "screen", '?', "", false, true, false, -1);
                     
                     if (status_refresh)
                         set_status(Texts.get_screen, WarningLevel.Info, true);
@@ -499,7 +497,7 @@ namespace FenreNo
                         // A line with ':' but no ';' or a non-numeric length throws here and stops
                         // the rest of the file.
                         byte arguement_length = Convert.ToByte(data_array[1].Substring(0, data_array[1].IndexOf(";")));
-                        queue_command((byte)0, 1, serialPort1.PortName, connected_address, data_array[0], ':', 
+                        queue_command(0, 1, serialPort1.PortName, connected_address, data_array[0], ':', 
                         data_array[1].Substring(data_array[1].IndexOf(";") + 1), false, true, false, arguement_length);
                     }
                 }
@@ -539,7 +537,7 @@ namespace FenreNo
                         load_file(file);
                     // Queried after the settings so the PCB mode display reflects the uploaded
                     // file.
-                    queue_command((byte)0, 8, serialPort1.PortName, connected_address, "pcb_modes", '?', "", false, true, false, -1);
+                    queue_command(0, 8, serialPort1.PortName, connected_address, "pcb_modes", '?', "", false, true, false, -1);
                 }
                 catch { set_status(Texts.file_not_loaded, WarningLevel.Warning, false); }
 
@@ -690,7 +688,7 @@ namespace FenreNo
                 // All measurements to string
                 for (int i = 0; i < history_chart.Series.FindByName("Min/Max").Points.Count; i++)
                     export.AppendLine(i.ToString() + ';' + 
-                    mode_names[(int)dip_mode] + ';' +
+                    mode_names[dip_mode] + ';' +
                     dip_mode.ToString() + ';' + 
                     history_chart.Series.FindByName("Average1").Points[i].YValues[0].ToString() + ';' +
                     history_chart.Series.FindByName("Min/Max").Points[i].YValues[0].ToString() + ';' +
@@ -820,41 +818,41 @@ namespace FenreNo
                     for (int i = 0; i < number_of_dip_modes; i++)
                     {
                         // Setting chosen mode requests mode settings
-                        queue_command((byte)0, 1, serialPort1.PortName, connected_address, "actual_mode", ':', i.ToString(), false, true, false, -1);
+                        queue_command(0, 1, serialPort1.PortName, connected_address, "actual_mode", ':', i.ToString(), false, true, false, -1);
 
                         // Query mode configuration for mode
-                        queue_command((byte)0, 1, serialPort1.PortName, connected_address, "mode_configuration", '?', "", false, true, false, -1);
+                        queue_command(0, 1, serialPort1.PortName, connected_address, "mode_configuration", '?', "", false, true, false, -1);
                     }
 
                     // Query linearization
-                    queue_command((byte)0, 1, serialPort1.PortName, connected_address, "linearization", '?', "", false, true, false, -1);
+                    queue_command(0, 1, serialPort1.PortName, connected_address, "linearization", '?', "", false, true, false, -1);
                     
                     // Query counter configuration
                     if (counter_received)
-                        queue_command((byte)0, 1, serialPort1.PortName, connected_address, "cnt_config", '?', "", false, true, false, -1);
+                        queue_command(0, 1, serialPort1.PortName, connected_address, "cnt_config", '?', "", false, true, false, -1);
 
                     // Query switchmap
                     if (switchmap_received)
-                        queue_command((byte)0, 1, serialPort1.PortName, connected_address, "switchmap", '?', "", false, true, false, -1);
+                        queue_command(0, 1, serialPort1.PortName, connected_address, "switchmap", '?', "", false, true, false, -1);
 
                     // Query master settings
                     if (modbus_master_received)
-                        queue_command((byte)0, 64, serialPort1.PortName, connected_address, "modbus_master", '?', "", false, true, false, -1);
+                        queue_command(0, 64, serialPort1.PortName, connected_address, "modbus_master", '?', "", false, true, false, -1);
 
                     // Query slave PLC configuration
                     if (remote_received)
-                        queue_command((byte)0, 1, serialPort1.PortName, connected_address, "slavecom", '?', "", false, true, false, -1);
+                        queue_command(0, 1, serialPort1.PortName, connected_address, "slavecom", '?', "", false, true, false, -1);
 
                     // Query COM1SET settings
                     if (com_config_received)
-                        queue_command((byte)0, 1, serialPort1.PortName, connected_address, "com_config", '?', "", false, true, false, -1);
+                        queue_command(0, 1, serialPort1.PortName, connected_address, "com_config", '?', "", false, true, false, -1);
 
                     // Query measure timing configuration
-                    queue_command((byte)0, 1, serialPort1.PortName, connected_address, "time_settings", '?', "", false, true, false, -1);
+                    queue_command(0, 1, serialPort1.PortName, connected_address, "time_settings", '?', "", false, true, false, -1);
 
 
                     // Query general settings    - THIS MUST BE RECEIVED BEFORE WRITING BACK CAN START!
-                    queue_command((byte)0, 1, serialPort1.PortName, connected_address, "general_configuration", '?', "", false, true, false, -1);
+                    queue_command(0, 1, serialPort1.PortName, connected_address, "general_configuration", '?', "", false, true, false, -1);
 
                     set_status(Texts.saving, WarningLevel.Info, true);
 
@@ -901,14 +899,14 @@ namespace FenreNo
 
                 // Query unnecessary data for debugging
                 if (autorefreshScreenToolStripMenuItem.Checked)
-                    queue_command((byte)0, 1, serialPort1.PortName, connected_address, 
+                    queue_command(0, 1, serialPort1.PortName, connected_address, 
                         "wave_sample", '?', "", false, false, false, -1);
             }
         }
 
         private void get_linearization_button_Click(object sender, EventArgs e)
         {
-            queue_command((byte)0, 1, serialPort1.PortName, connected_address, "linearization", '?', "", true, true, false, -1);
+            queue_command(0, 1, serialPort1.PortName, connected_address, "linearization", '?', "", true, true, false, -1);
         }
 
         private void save_linearization_button_Click(object sender, EventArgs e)
@@ -978,7 +976,7 @@ namespace FenreNo
                 }
             }
 
-            queue_command((byte)0, 1, serialPort1.PortName, connected_address, "linearization", ':', data_line_out, false, true, false, -1);
+            queue_command(0, 1, serialPort1.PortName, connected_address, "linearization", ':', data_line_out, false, true, false, -1);
         }
 
         private void linearization_dataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -41,8 +41,7 @@ namespace FenreNo
             // The span is 5 times count*multip seconds, divided across the slots and rounded up.
             // For example, 1 hour gives 18000/180 = 100. The product overflows int above about
             // 4971 days.
-            var needTradeTime = count * multip*5;
-            SavePeriod = (int) Math.Ceiling(needTradeTime/(double) measureMemorySize);
+            SavePeriod = (int) Math.Ceiling(count * multip*5/(double) measureMemorySize);
         }
         
         public void GetTimeBase(out int count, out TimeSettingUnit unit)
