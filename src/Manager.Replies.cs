@@ -127,14 +127,14 @@ namespace FenreNo
                         dpm72_found = true;
                         array = payload.Split(new char[] { ';' });
                         dpm72_found_pcb = Convert.ToByte(array[2]);
-                        String dpm72_found_pcb2 = pcbs[dpm72_found_pcb];
+                        String dpm72_found_pcb_name = pcbs[dpm72_found_pcb];
                         int dpm72_capability = 0;
                         if (array.Length >= 8)
                         {
                             dpm72_capability = Convert.ToInt32(array[6]);
                             if (dpm72_capability == 0) set_status(Resources.Texts.no_capability, WarningLevel.Warning);
                             // A model index of "255" keeps the name taken from pcbs.
-                            if (array[7] != "255") dpm72_found_pcb2 = models[Convert.ToInt16(array[7])];
+                            if (array[7] != "255") dpm72_found_pcb_name = models[Convert.ToInt16(array[7])];
                         }
                         else //older firmware will not transfer it's current capability status so just to be sure we will try to estimate it
                         {
@@ -162,7 +162,7 @@ namespace FenreNo
                                         dpm72_found_pcb = Convert.ToByte(array[2]);
                                         dpm72_found_serial = array[5];
                                         li.SubItems[2].Text = "OK";
-                                        li.SubItems[3].Text = dpm72_found_pcb2;
+                                        li.SubItems[3].Text = dpm72_found_pcb_name;
                                         li.SubItems[4].Text = dpm72_found_name;
                                         li.SubItems[5].Text = dpm72_found_serial;
                                         li.SubItems[6].Text = dpm72_found_pcb.ToString();
@@ -188,7 +188,7 @@ namespace FenreNo
                                         dpm72_found_pcb = Convert.ToByte(array[2]);
                                         dpm72_found_serial = array[5];
                                         li.SubItems[2].Text = "OK";
-                                        li.SubItems[3].Text = dpm72_found_pcb2;
+                                        li.SubItems[3].Text = dpm72_found_pcb_name;
                                         li.SubItems[4].Text = dpm72_found_name;
                                         li.SubItems[5].Text = dpm72_found_serial;
                                         li.SubItems[6].Text = dpm72_found_pcb.ToString();
@@ -427,10 +427,10 @@ namespace FenreNo
                     if (runlevel == Constants.runlevel_connected)
                     {
                         array = payload.Split(new char[] { ';' });
-                        bool nsm = false;
+                        bool has_peak = false;
                         // A 23-field reply carries the extra peak field [22]. 22 fields is the
                         // minimum accepted.
-                        if (array.Length == 23) nsm = true;
+                        if (array.Length == 23) has_peak = true;
                         if (array.Length >= 22)
                         {
                             mode_settings_received = true;
@@ -497,7 +497,7 @@ namespace FenreNo
 
                             thresh_backlight_2_comboBox.SelectedIndex = Convert.ToInt32(array[21]) & 3;
 
-                            if (nsm)
+                            if (has_peak)
                             {
                                 peak_numericUpDown.Value = (Convert.ToUInt16(array[22]) & 0x000F);
                             }
